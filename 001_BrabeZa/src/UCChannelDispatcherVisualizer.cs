@@ -1,0 +1,133 @@
+using System;
+using System.Windows.Forms;
+
+namespace BrabeZa
+{
+    public partial class UCChannelDispatcherVisualizer : UserControl
+    {
+        ChannelDispatchersCollectionProxy cdcp;
+
+        public UCChannelDispatcherVisualizer()
+        {
+            InitializeComponent();
+
+            // The designer's image list is replaced by the shared one, so the tree must be pointed
+            // at it again; the ImageIndex values used below are positions in this list.
+            this.imageList1 = new UCImageList().ImagesList;
+            this.treeViewSD.ImageList = imageList1;
+            // The designer fills the context menu but never attaches it to the tree.
+            this.treeViewSD.ContextMenu = this.contextMenu1;
+
+            this.treeViewSD.AfterSelect += new TreeViewEventHandler(treeViewSD_AfterSelect);
+        }
+
+        public void SetChannelDispatchersCollectionProxy(ChannelDispatchersCollectionProxy cdcp)
+        {
+            this.cdcp = cdcp;
+            if(cdcp == null)
+             MessageBox.Show("ChannelDispatchersCollectionProxy == null");
+            else
+            {
+                BuildTree(this.cdcp);
+                this.propg.SelectedObject = cdcp;
+            }
+        }
+
+        public UCChannelDispatcherVisualizer(string srgMsg)
+            :this()
+        {
+            MessageBox.Show(srgMsg);
+        }
+
+        /// <summary>
+        /// The "Dispatch Operations" grouping node has no Tag, so selecting it leaves the property
+        /// grid empty.
+        /// </summary>
+        void treeViewSD_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.propg.SelectedObject = e.Node.Tag;
+        }
+
+        private void BuildTree(ChannelDispatchersCollectionProxy cdcp)
+        {
+            // Cleared first so that calling this again replaces the tree instead of adding a
+            // second root.
+            this.treeViewSD.Nodes.Clear();
+
+
+            TreeNode tnItems = this.treeViewSD.Nodes.Add("Channel Dispatchers ");
+            tnItems.Tag = cdcp;
+            tnItems.ImageIndex = 11;
+            tnItems.SelectedImageIndex = 11;
+            foreach (ChannelDispatcherProxy chd in cdcp.ChannelDispatchers)
+                tnItems.Nodes.Add(this.BuildChannelDispatcher(chd));
+            
+        }
+
+        private TreeNode BuildChannelDispatcher(ChannelDispatcherProxy c)
+        {
+            TreeNode tn = new TreeNode("Channel Dispatcher");
+            tn.ImageIndex = 8;
+            tn.SelectedImageIndex = 8;
+            tn.Tag = c;
+            foreach (EndpointDispatcherProxy ep in c.Endpoints)
+            {
+                TreeNode tn1 = new TreeNode("Endpoint Dispatcher: " + ep.ContractName);
+                tn1.ImageIndex = 3;
+                tn1.SelectedImageIndex = 3;
+                tn1.Tag = ep;
+                tn.Nodes.Add(tn1);
+
+                // Every endpoint node gets exactly one child, its dispatch runtime.
+                tn1.Nodes.Add(this.BuildDispatchRuntime(ep.DispatchRuntime));
+            }
+            return tn;
+        }
+
+        private TreeNode BuildDispatchRuntime(DispatchRuntimeProxy d)
+        {
+            TreeNode tn = new TreeNode("Dispatch Runtime");
+            tn.ImageIndex = 13;
+            tn.SelectedImageIndex = 13;
+            tn.Tag = d;
+
+            // Grouping node only; it carries no Tag.
+            TreeNode tn1 = new TreeNode("Dispatch Operations");
+            tn1.ImageIndex = 11;
+            tn1.SelectedImageIndex = 11;
+            tn.Nodes.Add(tn1);
+
+            foreach (DispatchOperationProxy op in d.Operations)
+                tn1.Nodes.Add(this.BuildDispatchOperations(op));
+
+            return tn;
+        }
+
+        private TreeNode BuildDispatchOperations(DispatchOperationProxy op)
+        {
+            TreeNode tn = new TreeNode(op.Name);
+            tn.ImageIndex = 0;
+            tn.SelectedImageIndex = 0;
+            tn.Tag = op;
+            return tn;
+        }
+
+        internal void ClearTree()
+        {
+            this.treeViewSD.Nodes.Clear();
+        }
+
+        private void miExpendAll_Click(object sender, EventArgs e)
+        {
+            this.treeViewSD.ExpandAll();
+        }
+
+        private void miCollapseAll_Click(object sender, EventArgs e)
+        {
+            // Collapses only the selected node, leaving its descendants' expanded state as it was;
+            // does nothing when no node is selected.
+            if (this.treeViewSD.SelectedNode != null)
+                this.treeViewSD.SelectedNode.Collapse();
+        }
+    }
+}

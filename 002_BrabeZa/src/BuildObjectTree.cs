@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace BrabeZa
+{
+    /// <summary>
+    /// Extension methods that turn a proxy object graph into tree nodes, with each node's Tag
+    /// holding the object shown.
+    /// </summary>
+    public static class BuildObjectTree
+    {
+
+        /// <summary>
+        /// 构建childNode节点
+        /// </summary>
+        /// <param name="node">父节点</param>
+        /// <param name="obj">对象</param>
+        public static void BuildObject(this TreeNode node, Object obj)
+        {
+            if (node == null || obj == null) return;
+            node.BuildObject(obj, obj.ToString());
+        }
+
+        public static void BuildObject(this TreeNode node, Object obj, string name)
+        {
+            if (node == null || obj == null) return;
+            var childNode = node.Nodes.Add(name);
+            childNode.Tag = obj;
+            childNode.BuildProperty(obj);
+        }
+
+        /// <summary>
+        /// Value types and strings are skipped, so only class-typed properties become child nodes.
+        /// </summary>
+        public static void BuildObject(this TreeNode node, Object obj, PropertyDescriptor i)
+        {          
+            Type type = i.PropertyType;          
+            if ( type.IsClass && type != typeof(string))
+            {
+                // Dictionaries are checked before IEnumerable because every IDictionary is
+                // IEnumerable as well.
+                if ( type.GetInterface("System.Collections.IDictionary")!=null)
+                {
+                    IDictionary dic = i.GetValue(obj) as IDictionary;
+                    node.Nodes.Add(i.Name).BuildDictionary(dic);
+                }
+                else if (type.GetInterface("System.Collections.IEnumerable") != null)
+                {
+                    IEnumerable idb = i.GetValue(obj) as IEnumerable;
+                    // Empty or null sequences get no node at all.
+                    if( idb!=null && idb.GetEnumerator().MoveNext())
+                    node.Nodes.Add(i.Name).BuildCollection(idb);
+                }
+                else
+                {
+                    // Recurses through BuildObject; a null property value adds no node, which also
+                    // stops the recursion there.
+                    node.BuildObject(i.GetValue(obj), i.Name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 将obj的property添加到node子节点
+        /// </summary>
+        /// <param name="node">子节点所在的节点</param>
+        /// <param name="obj">对象</param>
+        public static void BuildProperty(this TreeNode node, Object obj)
+        {
+            if (node == null || obj == null) return;
+            foreach (PropertyDescriptor i in TypeDescriptor.GetProperties(obj))
+            {
+                node.BuildObject(obj, i);              
+            }
+        }
+
+        /// <summary>
+        /// Nodes are named by type name, and a sequence of Types shows the type names themselves.
+        /// </summary>
+        public static void BuildCollection(this TreeNode node, IEnumerable coll)
+        {
+            if (node == null || coll == null) return;
+            int max = 0;
+            foreach (Object i in coll)
+            {
+                Type t;
+                if (i is Type)
+                {
+                    t = i as Type;
+                }
+                else
+                    t = i.GetType();
+                var node1 = node.Nodes.Add(t.Name);
+                node1.Tag = i;
+                max++;
+                // The loop stops at the fourteenth item; for example 20 items add 14 nodes, and
+                // then all of them are removed.
+                if (max > 13 ) break;
+            }
+            // Too many items leaves the collection node in place with no children.
+            if (max > 13) node.Nodes.Clear();
+        }
+
+        public static void BuildDictionary(this TreeNode node, IDictionary dic)
+        {
+            if (node == null || dic == null) return;
+            // Every key is cast to string, so a dictionary with keys of another type throws here.
+            foreach (string i in dic.Keys)
+            {
+                var node1 = node.Nodes.Add(i);
+                node1.Tag = dic[i];
+            }
+        }
+    }
+}

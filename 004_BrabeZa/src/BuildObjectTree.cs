@@ -1,0 +1,129 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Collections;
+
+namespace BrabeZa
+{
+    /// <summary>
+    /// Reflection-based builder that walks any object's properties into tree nodes, used for
+    /// objects without a dedicated layout.
+    /// </summary>
+    public static class BuildObjectTree
+    {
+        public static void BuildObject(this TreeNode node, object obj)
+        {
+            if (node == null || obj == null)
+                return;
+
+            // The node is labelled with the object's ToString text.
+            BuildObject(node, obj, obj.ToString());
+        }
+
+        public static void BuildObject(this TreeNode node, object obj, string name)
+        {
+            if (node == null || obj == null)
+                return;
+
+            TreeNode child = node.Nodes.Add(name);
+
+            child.Tag = obj;
+            BuildProperty(child, obj);
+        }
+
+        /// <summary>
+        /// Only reference types other than string get child nodes; value-type and string properties
+        /// are skipped here.
+        /// </summary>
+        public static void BuildObject(this TreeNode node, object obj, PropertyDescriptor i)
+        {
+            Type type = i.PropertyType;
+
+            if (type.IsClass && type != typeof(string))
+            {
+                // Dictionaries are checked before IEnumerable because every IDictionary also
+                // implements IEnumerable.
+                if (type.GetInterface("System.Collections.IDictionary") != null)
+                {
+                    IDictionary dictionary = i.GetValue(obj) as IDictionary;
+                    BuildDictionary(node.Nodes.Add(i.Name), dictionary);
+                }
+                else if (type.GetInterface("System.Collections.IEnumerable") != null)
+                {
+                    IEnumerable enumerable = i.GetValue(obj) as IEnumerable;
+                    // Empty collections get no node; the test enumerates once, so the sequence is
+                    // enumerated twice when it has items.
+                    if (enumerable != null && enumerable.GetEnumerator().MoveNext())
+                        BuildCollection(node.Nodes.Add(i.Name), enumerable);
+                }
+                else
+                {
+                    // Each nested object recurses through BuildProperty, so an object graph with a
+                    // cycle will recurse without end.
+                    BuildObject(node, i.GetValue(obj), i.Name);
+                }
+            }
+        }
+
+        public static void BuildProperty(this TreeNode node, object obj)
+        {
+            if (node == null || obj == null)
+                return;
+
+            // Get the properties.
+
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
+
+            foreach (PropertyDescriptor i in properties)
+            {
+                node.BuildObject(obj, i);
+            }
+        }
+
+        public static void BuildCollection(this TreeNode node, IEnumerable coll)
+        {
+            if (node == null || coll == null)
+                return;
+
+            int index = 0;
+            foreach (object obj in coll)
+            {
+                Type objType;
+
+                // A Type element is labelled with its own name rather than "RuntimeType".
+                if (obj is Type)
+                {
+                    objType = obj as Type;
+                }
+                else
+                    objType = obj.GetType();
+
+                TreeNode child = node.Nodes.Add(objType.Name);
+                child.Tag = obj;
+
+                //If the collection has more than 13 elements
+                //do not display any of its elements.
+                index++;
+                // Stops after the 14th element, then the check below clears the node, so 14 or
+                // more items show as an empty node while 13 show in full.
+                if (index > 13)
+                    break;
+            }
+            if (index > 13)
+                node.Nodes.Clear();
+        }
+
+        public static void BuildDictionary(this TreeNode node, IDictionary dic)
+        {
+            if (node == null || dic == null)
+                return;
+
+            // Keys are cast to string; a dictionary with non-string keys throws here.
+            foreach (string key in dic.Keys)
+            {
+                TreeNode child = node.Nodes.Add(key);
+                child.Tag = dic[key];
+            }
+        }
+    }
+}
