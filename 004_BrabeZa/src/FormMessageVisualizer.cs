@@ -63,12 +63,20 @@ namespace BrabeZa
         /// ctor for the form - with a Message object sent in
         /// </summary>
         /// <param name="msg"></param>
-        public FormMessageVisualizer(System.Windows.Forms.Message msg)
+        public FormMessageVisualizer(System.ServiceModel.Channels.Message msg)
             : this()
         {
             ucmv = new UCMessageVisualizer(msg);
             ucmv.Dock = DockStyle.Fill;
             this.Controls.Add(ucmv);            
+        }
+
+        public FormMessageVisualizer(OperationContextProxy ocp)
+            : this()
+        {
+            ucmv = new UCMessageVisualizer(ocp);
+            ucmv.Dock = DockStyle.Fill;
+            this.Controls.Add(ucmv);
         }
 
         /// <summary>
