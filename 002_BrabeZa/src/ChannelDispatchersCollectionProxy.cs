@@ -5,15 +5,14 @@ using System.ServiceModel.Dispatcher;
 namespace BrabeZa
 {
 	/// <summary>
-	/// Snapshot of a channel dispatcher collection. The live list and the XML helper are marked
-	/// NonSerialized, so they are lost once the proxy is serialized.
+	/// Snapshot of a channel dispatcher collection. The live list is marked NonSerialized and is lost
+	/// once the proxy is serialized; the XML helper keeps only its text and goes along.
 	/// </summary>
 	[Serializable]
 	public sealed class ChannelDispatchersCollectionProxy : IDataProxy<ChannelDispatcherCollection>
 	{
 		[NonSerialized]
 		private ChannelDispatcherCollection _list;
-		[NonSerialized]
 		private ChannelDispatcherXml helper;
 
 		public ChannelDispatchersCollectionProxy() 
@@ -45,8 +44,7 @@ namespace BrabeZa
 		// Returns:
 		//      The channel dispatcher in Xml format.
 		public string ChannelDispatchersXml { 
-			// Depends on the helper, which exists only on an instance built with the list
-			// constructor.
+			// Depends on the helper, which exists once a list has been supplied.
 			get
 			{
 				return this.helper.Xml;
@@ -62,12 +60,13 @@ namespace BrabeZa
 		public Collection<ChannelDispatcherProxy> ChannelDispatchers { get; set; }
 
 		/// <summary>
-		/// Rebuilds the dispatcher list only; the XML helper is not replaced here.
+		/// Rebuilds the dispatcher list and the XML helper from the live list.
 		/// </summary>
 		public void SetData(ChannelDispatcherCollection list)
 		{
 			this._list = list;
 			this.Init ();
+			this.helper = new BrabeZa.ChannelDispatcherXml(this._list);
 		}
 		/// <summary>
 		/// Returns an empty string when no list has been supplied.

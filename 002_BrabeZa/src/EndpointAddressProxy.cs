@@ -33,7 +33,10 @@ namespace BrabeZa
 
         public EndpointAddressProxy(EndpointAddress item) : base(item)
         {
-            Headers = new Collection<AddressHeaderProxy>();
+            // Init has filled the headers of a live address; only an absent one gets the empty list.
+            IsEmpty = item == null;
+            if (IsEmpty)
+                Headers = new Collection<AddressHeaderProxy>();
         }
 
         protected override void Init()

@@ -18,6 +18,11 @@ namespace TestVisualizer
             {
                 host.Open();
 
+                TestMessage();
+                TestServiceHost(host);
+                TestServiceDescription(host);
+                TestServiceEndpoint();
+
                 // Keeps the host open until a key is pressed; disposing the host afterwards closes
                 // it and stops taking calls.
                 Console.ReadKey();
