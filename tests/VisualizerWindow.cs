@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using BrabeZa;
 using Microsoft.VisualStudio.DebuggerVisualizers;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -9,38 +11,64 @@ using Microsoft.VisualStudio.DebuggerVisualizers;
 namespace Visualizers.Tests
 {
     /// <summary>
-    /// Opens a visualizer through the debugger-host stand-in, reads its window once the modal loop
-    /// is idle, and closes it.
+    /// Opens a visualizer through the debugger-host stand-in, reads each window it shows once the
+    /// modal loop is idle, and closes it.
     /// </summary>
     static class VisualizerWindow
     {
-        public static T Read<T>(object target, Type visualizer, Type objectSource, Func<Form, T> read)
+        /// <summary>The library's registration for a target type, as the debugger finds it.</summary>
+        public static DebuggerVisualizerAttribute Registered(Type target)
         {
-            T result = default(T);
+            return typeof(MessageVisualizer).Assembly.GetCustomAttributes(typeof(DebuggerVisualizerAttribute), false)
+                .Cast<DebuggerVisualizerAttribute>().Single(a => a.Target == target);
+        }
+
+        /// <summary>Shows a live object with the visualizer and object source registered for its type.</summary>
+        public static T Read<T>(object target, Func<Form, T> read)
+        {
+            DebuggerVisualizerAttribute registration = typeof(MessageVisualizer).Assembly
+                .GetCustomAttributes(typeof(DebuggerVisualizerAttribute), false).Cast<DebuggerVisualizerAttribute>()
+                .Single(a => a.Target.IsInstanceOfType(target));
+            return ReadEach(Host(target, Type.GetType(registration.VisualizerTypeName), Type.GetType(registration.VisualizerObjectSourceTypeName)), read).Single();
+        }
+
+        public static Action Host(object target, Type visualizer, Type objectSource)
+        {
+            return () => new VisualizerDevelopmentHost(target, visualizer, objectSource).ShowVisualizer();
+        }
+
+        public static List<T> ReadEach<T>(Action show, Func<Form, T> read)
+        {
+            List<T> results = new List<T>();
             Exception error = null;
-            EventHandler idle = null;
-            idle = (sender, e) =>
+            EventHandler idle = (sender, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                 if (form == null) return;
-                Application.Idle -= idle;
-                try { result = read(form); }
-                catch (Exception ex) { error = ex; }
+                try { results.Add(read(form)); }
+                catch (Exception ex) { error = error ?? ex; }
                 form.Close();
             };
             Application.Idle += idle;
-            new VisualizerDevelopmentHost(target, visualizer, objectSource).ShowVisualizer();
-            Application.Idle -= idle;
+            try { show(); }
+            finally { Application.Idle -= idle; }
             if (error != null) throw error;
-            return result;
+            return results;
         }
 
-        public static List<string> TreeTexts(Form form)
+        public static List<string> TreePaths(Form form)
         {
-            List<string> texts = new List<string>();
-            foreach (TreeView tree in Find<TreeView>(form))
-                Collect(tree.Nodes, texts);
-            return texts;
+            return Nodes(form).Select(n => n.FullPath).ToList();
+        }
+
+        public static IEnumerable<TreeNode> Nodes(Form form)
+        {
+            return Find<TreeView>(form).SelectMany(t => All(t.Nodes));
+        }
+
+        public static object GridObject(Form form)
+        {
+            return Find<PropertyGrid>(form).First().SelectedObject;
         }
 
         public static IEnumerable<T> Find<T>(Control parent) where T : Control
@@ -52,12 +80,12 @@ namespace Visualizers.Tests
             }
         }
 
-        static void Collect(TreeNodeCollection nodes, List<string> texts)
+        static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
             {
-                texts.Add(node.Text);
-                Collect(node.Nodes, texts);
+                yield return node;
+                foreach (TreeNode child in All(node.Nodes)) yield return child;
             }
         }
     }
