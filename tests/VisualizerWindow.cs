@@ -19,17 +19,19 @@ namespace Visualizers.Tests
         /// <summary>The library's registration for a target type, as the debugger finds it.</summary>
         public static DebuggerVisualizerAttribute Registered(Type target)
         {
-            return typeof(MessageVisualizer).Assembly.GetCustomAttributes(typeof(DebuggerVisualizerAttribute), false)
-                .Cast<DebuggerVisualizerAttribute>().Single(a => a.Target == target);
+            return Registrations().Single(a => a.Target == target);
         }
 
         /// <summary>Shows a live object with the visualizer and object source registered for its type.</summary>
         public static T Read<T>(object target, Func<Form, T> read)
         {
-            DebuggerVisualizerAttribute registration = typeof(MessageVisualizer).Assembly
-                .GetCustomAttributes(typeof(DebuggerVisualizerAttribute), false).Cast<DebuggerVisualizerAttribute>()
-                .Single(a => a.Target.IsInstanceOfType(target));
+            DebuggerVisualizerAttribute registration = Registrations().Single(a => a.Target.IsInstanceOfType(target));
             return ReadEach(Host(target, Type.GetType(registration.VisualizerTypeName), Type.GetType(registration.VisualizerObjectSourceTypeName)), read).Single();
+        }
+
+        static IEnumerable<DebuggerVisualizerAttribute> Registrations()
+        {
+            return typeof(MessageVisualizer).Assembly.GetCustomAttributes(typeof(DebuggerVisualizerAttribute), false).Cast<DebuggerVisualizerAttribute>();
         }
 
         public static Action Host(object target, Type visualizer, Type objectSource)
