@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Security;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using BrabeZa;
@@ -16,14 +17,20 @@ namespace Visualizers.Tests
         {
             using (ChannelFactory<ICalc> factory = new ChannelFactory<ICalc>(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8731/calc")))
             {
+                factory.Endpoint.Contract.Operations.Single().Messages[0].ProtectionLevel = ProtectionLevel.None;
                 var show = VisualizerWindow.Host(new ServiceEndpointProxy(factory.Endpoint), typeof(ProxyVisualizer), typeof(VisualizerObjectSource));
-
-                var paths = VisualizerWindow.ReadEach(show, VisualizerWindow.TreePaths).Single();
-
                 string endpoint = @"Client - Service Endpoint \Endpoints\http://127.0.0.1:8731/calc";
-                Assert.Contains(endpoint + @"\Address", paths);
-                Assert.Contains(endpoint + @"\Binding\BindingElements\HttpTransportBindingElement", paths);
-                Assert.Contains(endpoint + @"\Contract: ICalc\Operations\Add", paths);
+
+                var shown = VisualizerWindow.ReadEach(show, form => new
+                {
+                    Paths = VisualizerWindow.TreePaths(form),
+                    Request = (MessageDescriptionProxy)VisualizerWindow.Nodes(form).Single(n => n.FullPath == endpoint + @"\Contract: ICalc\Operations\Add\Messages\http://tempuri.org/ICalc/Add").Tag
+                }).Single();
+
+                Assert.Contains(endpoint + @"\Address", shown.Paths);
+                Assert.Contains(endpoint + @"\Binding\BindingElements\HttpTransportBindingElement", shown.Paths);
+                Assert.Contains(endpoint + @"\Contract: ICalc\Operations\Add", shown.Paths);
+                Assert.True(shown.Request.HasProtectionLevel);
             }
         }
 

@@ -63,6 +63,24 @@ namespace Visualizers.Tests
         }
 
         [Fact]
+        public void BuildObjectShowsNullItemsAndKeysOfAnyTypeAndStopsWhereAPropertyLeadsBack()
+        {
+            TreeNode root = new TreeNode();
+            Loop loop = new Loop();
+
+            root.BuildObject(loop);
+
+            TreeNode shown = root.Nodes.Cast<TreeNode>().Single();
+            var children = shown.Nodes.Cast<TreeNode>().ToDictionary(n => n.Text);
+            TreeNode seven = children["ByNumber"].Nodes.Cast<TreeNode>().Single();
+            Assert.Same(loop, shown.Tag);
+            Assert.Equal(new[] { "ByNumber", "Items" }, children.Keys.OrderBy(t => t));
+            Assert.Equal("7", seven.Text);
+            Assert.Equal("seven", seven.Tag);
+            Assert.Equal(new[] { "Null", "String" }, children["Items"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
         public void ServiceBehaviorsBecomeProxiesOrTypeNamesAndAuthorizationIsDropped()
         {
             Uri address;
@@ -120,6 +138,13 @@ namespace Visualizers.Tests
             public override string Name { get { return "string"; } }
             public override string Namespace { get { return "http://schemas.microsoft.com/2003/10/Serialization/"; } }
             protected override void OnWriteAddressHeaderContents(System.Xml.XmlDictionaryWriter writer) { writer.WriteString(text); }
+        }
+
+        class Loop
+        {
+            public Loop Self { get { return this; } }
+            public Dictionary<int, string> ByNumber { get { return new Dictionary<int, string> { { 7, "seven" } }; } }
+            public List<string> Items { get { return new List<string> { null, "a" }; } }
         }
 
         class OtherExtension : IExtension<OperationContext>

@@ -57,8 +57,11 @@ namespace BrabeZa
                 else
                 {
                     // Recurses through BuildObject; a null property value adds no node, which also
-                    // stops the recursion there.
-                    node.BuildObject(i.GetValue(obj), i.Name);
+                    // stops the recursion there, and so does a value already shown on the way up.
+                    object value = i.GetValue(obj);
+                    for (TreeNode up = node; up != null; up = up.Parent)
+                        if (up.Tag == value) return;
+                    node.BuildObject(value, i.Name);
                 }
             }
         }
@@ -78,7 +81,8 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// Nodes are named by type name, and a sequence of Types shows the type names themselves.
+        /// Nodes are named by type name, and a sequence of Types shows the type names themselves;
+        /// a null item is named "Null".
         /// </summary>
         public static void BuildCollection(this TreeNode node, IEnumerable coll)
         {
@@ -92,8 +96,8 @@ namespace BrabeZa
                     t = i as Type;
                 }
                 else
-                    t = i.GetType();
-                var node1 = node.Nodes.Add(t.Name);
+                    t = i == null ? null : i.GetType();
+                var node1 = node.Nodes.Add(t == null ? "Null" : t.Name);
                 node1.Tag = i;
                 max++;
                 // The loop stops at the fourteenth item; for example 20 items add 14 nodes, and
@@ -107,10 +111,10 @@ namespace BrabeZa
         public static void BuildDictionary(this TreeNode node, IDictionary dic)
         {
             if (node == null || dic == null) return;
-            // Every key is cast to string, so a dictionary with keys of another type throws here.
-            foreach (string i in dic.Keys)
+            // Each key is shown by its text, whatever its type.
+            foreach (object i in dic.Keys)
             {
-                var node1 = node.Nodes.Add(i);
+                var node1 = node.Nodes.Add(i.ToString());
                 node1.Tag = dic[i];
             }
         }

@@ -94,8 +94,8 @@ namespace BrabeZa
                 // The as cast gives null when the payload is not a ClientBaseProxy<T> with this
                 // same T. The form constructor accepts that.
                 ClientBaseProxy<T> ep = VisualizerObjectSource.Deserialize(objectProvider.GetData()) as ClientBaseProxy<T>;
-                FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(ep);
-                vform.ShowDialog();
+                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(ep))
+                    vform.ShowDialog();
 
             }
             catch (Exception ex)
@@ -104,8 +104,8 @@ namespace BrabeZa
                 // with the stack trace. The string constructor shows it, then an empty form opens.
                 string srgMsg = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message, ex.StackTrace);
 
-                FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(srgMsg);
-                vform.ShowDialog();
+                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(srgMsg))
+                    vform.ShowDialog();
             }
 
         }

@@ -46,10 +46,13 @@ namespace BrabeZa
             }
             this.ManualAddressing = item.ManualAddressing;
             this.MaxFaultSize = item.MaxFaultSize;
-            // GetType is called on the selector itself, so this line requires
-            // item.OperationSelector to be non-null. A null selector throws NullReferenceException
-            // here, and the rest of Init does not run.
-            this.OperationSelector = item.OperationSelector.GetType().Name;
+            this.MessageInspectors = new System.Collections.ObjectModel.Collection<string>();
+            foreach (IClientMessageInspector inspector in item.MessageInspectors)
+            {
+                this.MessageInspectors.Add(inspector.GetType().Name);
+            }
+            // Only the selector's type name is kept; a null selector leaves OperationSelector null.
+            if (item.OperationSelector != null) this.OperationSelector = item.OperationSelector.GetType().Name;
             // The fallback operation is wrapped in its own proxy, apart from the Operations list.
             this.UnhandledClientOperation = new ClientOperationProxy(item.UnhandledClientOperation);
             this.ValidateMustUnderstand = item.ValidateMustUnderstand;
@@ -94,7 +97,7 @@ namespace BrabeZa
         public int MaxFaultSize { get; set; }
 
         /// <summary>
-        /// Init never assigns this collection, so it keeps whatever value it had before Init ran.
+        /// The inspectors' type names, as for the initializers.
         /// </summary>
         [System.ComponentModel.Description("Gets a collection of message inspector implementations for a client.")]
         public System.Collections.ObjectModel.Collection<string> MessageInspectors { get; set; }

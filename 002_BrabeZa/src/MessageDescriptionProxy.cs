@@ -39,6 +39,7 @@ namespace BrabeZa
             // proxies.
             Action = item.Action;
             Direction = item.Direction;
+            HasProtectionLevel = item.HasProtectionLevel;
             ProtectionLevel = item.ProtectionLevel;
 
             // Kept as the type's ToString text. It stays null when the description has no message

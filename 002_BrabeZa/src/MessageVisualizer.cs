@@ -31,14 +31,14 @@ namespace BrabeZa
                 // The "as" cast gives null, not an exception, when the data is not a MessageProxy.
                 MessageProxy o = VisualizerObjectSource.Deserialize(objectProvider.GetData()) as MessageProxy;
 
-                FormMessageVisualizer frm = new FormMessageVisualizer(o);
-                frm.ShowDialog();
+                using (FormMessageVisualizer frm = new FormMessageVisualizer(o))
+                    frm.ShowDialog();
             }
             catch (Exception ex)
             {
                 var msg = String.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message,ex.StackTrace);
-                FormMessageVisualizer frm = new FormMessageVisualizer(msg);
-                frm.ShowDialog();
+                using (FormMessageVisualizer frm = new FormMessageVisualizer(msg))
+                    frm.ShowDialog();
             }
         }
     }
