@@ -58,9 +58,12 @@ namespace BrabeZa
                 }
                 else
                 {
-                    // Each nested object recurses through BuildProperty, so an object graph with a
-                    // cycle will recurse without end.
-                    BuildObject(node, i.GetValue(obj), i.Name);
+                    // Each nested object recurses through BuildProperty; a value already shown on
+                    // the way up is skipped, so an object graph with a cycle ends there.
+                    object value = i.GetValue(obj);
+                    for (TreeNode up = node; up != null; up = up.Parent)
+                        if (up.Tag == value) return;
+                    BuildObject(node, value, i.Name);
                 }
             }
         }
@@ -90,15 +93,16 @@ namespace BrabeZa
             {
                 Type objType;
 
-                // A Type element is labelled with its own name rather than "RuntimeType".
+                // A Type element is labelled with its own name rather than "RuntimeType", and a
+                // null element "Null".
                 if (obj is Type)
                 {
                     objType = obj as Type;
                 }
                 else
-                    objType = obj.GetType();
+                    objType = obj == null ? null : obj.GetType();
 
-                TreeNode child = node.Nodes.Add(objType.Name);
+                TreeNode child = node.Nodes.Add(objType == null ? "Null" : objType.Name);
                 child.Tag = obj;
 
                 //If the collection has more than 13 elements
@@ -118,10 +122,10 @@ namespace BrabeZa
             if (node == null || dic == null)
                 return;
 
-            // Keys are cast to string; a dictionary with non-string keys throws here.
-            foreach (string key in dic.Keys)
+            // Each key is shown by its text, whatever its type.
+            foreach (object key in dic.Keys)
             {
-                TreeNode child = node.Nodes.Add(key);
+                TreeNode child = node.Nodes.Add(key.ToString());
                 child.Tag = dic[key];
             }
         }

@@ -46,6 +46,7 @@ namespace BrabeZa
             this.AllowUntrustedRsaIssuers = item.AllowUntrustedRsaIssuers;
             this.AudienceUriMode = item.AudienceUriMode;
             this.CertificateValidationMode = item.CertificateValidationMode;
+            this.RevocationMode = item.RevocationMode;
             // Only the serializer's type name is kept; a missing serializer leaves SamlSerializer
             // null.
             if (item.SamlSerializer != null)
@@ -130,10 +131,6 @@ namespace BrabeZa
             }
         }
 
-        /// <summary>
-        /// RevocationMode is never set in Init, so it keeps the enum's default value in every
-        /// snapshot.
-        /// </summary>
         [Description("Gets or sets the revocation mode.")]
         public X509RevocationMode RevocationMode
         {

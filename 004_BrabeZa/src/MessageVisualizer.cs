@@ -24,17 +24,15 @@ namespace BrabeZa
                 msgProxy =
                     VisualizerObjectSource.Deserialize(objectProvider.GetData()) as MessageProxy;
 
-                FormMessageVisualizer msgViz = new FormMessageVisualizer(msgProxy);
-
-                msgViz.ShowDialog();
+                using (FormMessageVisualizer msgViz = new FormMessageVisualizer(msgProxy))
+                    msgViz.ShowDialog();
             }
             catch(Exception ex)
             {
                 var message = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message,ex.StackTrace);
 
-                var msgViz = new FormMessageVisualizer(message);
-
-                msgViz.ShowDialog();
+                using (var msgViz = new FormMessageVisualizer(message))
+                    msgViz.ShowDialog();
             }
 		}
 	}

@@ -56,6 +56,8 @@ namespace BrabeZa
                 this.Headers = item.Headers;
                 this.IfMatch = item.IfMatch;
                 this.IfModifiedSince = item.IfModifiedSince;
+                this.IfNoneMatch = item.IfNoneMatch;
+                this.IfUnmodifiedSince = item.IfUnmodifiedSince;
                 this.Method = item.Method;
                 this.SuppressEntityBody = item.SuppressEntityBody;
                 this.UserAgent = item.UserAgent;
@@ -71,9 +73,6 @@ namespace BrabeZa
         public WebHeaderCollection Headers { get { return this._headers; } set { this._headers = value; } }
         public string IfMatch { get { return this._ifMatch; } set { this._ifMatch = value; } }
         public string IfModifiedSince { get { return this._ifModifiedSince; } set { this._ifModifiedSince = value; } }
-        /// <summary>
-        /// IfNoneMatch and IfUnmodifiedSince are never filled in by Init, so they stay null.
-        /// </summary>
         public string IfNoneMatch { get { return this._ifNoneMatch; } set { this._ifNoneMatch = value; } }
         public string IfUnmodifiedSince { get { return this._ifUnmodifiedSince; } set { this._ifUnmodifiedSince = value; } }
         public string Method { get { return this._method; } set { this._method = value; } }
