@@ -51,6 +51,7 @@ namespace BrabeZa
             this.AllowUntrustedRsaIssuers = this.item.AllowUntrustedRsaIssuers;
             this.AudienceUriMode = this.item.AudienceUriMode;
             this.CertificateValidationMode = this.item.CertificateValidationMode;
+            this.RevocationMode = this.item.RevocationMode;
             // Only the serializer's type name is kept, because the serializer object itself is not
             // part of the snapshot. When no custom serializer is set, this property stays null.
             if (this.item.SamlSerializer != null)

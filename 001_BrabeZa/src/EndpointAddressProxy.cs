@@ -21,7 +21,10 @@ namespace BrabeZa
         public EndpointAddressProxy(EndpointAddress item)
             : base(item)
         {
-            this.Headers = new Collection<AddressHeaderProxy>();
+            // Init has filled the headers of a live address; only an absent one gets the empty list.
+            this.IsEmpty = item == null;
+            if (this.IsEmpty)
+                this.Headers = new Collection<AddressHeaderProxy>();
         }
 
         protected override void Init()

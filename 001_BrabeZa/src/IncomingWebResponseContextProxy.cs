@@ -24,13 +24,15 @@ namespace BrabeZa
         {
             try
             {
-                ContentLength = item.ContentLength;
                 ContentType = item.ContentType;
                 Headers = item.Headers;
                 ETag = item.ETag;
                 Location = item.Location;
                 StatusCode = item.StatusCode;
                 StatusDescription = item.StatusDescription;
+                // ContentLength is read last: a response without that header, such as a chunked one,
+                // throws here once the rest is copied.
+                ContentLength = item.ContentLength;
             }
             catch { }
         }

@@ -85,8 +85,8 @@ namespace BrabeZa
     }
 
     /// <summary>
-    /// Holds a live collection only on the debuggee side; the collection and the XML helper are not
-    /// serialized, so after transfer only ChannelDispatchers survives.
+    /// Holds a live collection only on the debuggee side; the collection is not serialized, the XML
+    /// helper keeps only its text and goes along with ChannelDispatchers.
     /// </summary>
     [Serializable]
     public sealed class ChannelDispatchersCollectionProxy : IDataProxy<ChannelDispatcherCollection>
@@ -94,7 +94,6 @@ namespace BrabeZa
         [NonSerialized]
         private ChannelDispatcherCollection _list;
 
-        [NonSerialized]
         private ChannelDispatcherXml helper;
         
         public ChannelDispatchersCollectionProxy()
@@ -106,8 +105,6 @@ namespace BrabeZa
             _list = list;
 
             Init();
-            // The helper is created only in this constructor, so a proxy filled through SetData or
-            // deserialized has no helper.
             helper = new ChannelDispatcherXml(_list);
         }
 
@@ -126,8 +123,6 @@ namespace BrabeZa
         {
             get
             {
-                // Throws a null reference error whenever the helper was never created, as after
-                // deserialization or SetData.
                 return helper.Xml;
             }
         }
@@ -135,13 +130,13 @@ namespace BrabeZa
         public Collection<ChannelDispatcherProxy> ChannelDispatchers { get; set; }
 
         /// <summary>
-        /// Rebuilds ChannelDispatchers from the new list but leaves any earlier XML helper in
-        /// place.
+        /// Rebuilds ChannelDispatchers and the XML helper from the new list.
         /// </summary>
         public void SetData(ChannelDispatcherCollection list)
         {
             _list = list;
             Init();
+            helper = new ChannelDispatcherXml(_list);
         }
 
         public override string ToString()

@@ -26,6 +26,8 @@ namespace BrabeZa
 		TimeSpan openTimeout;
 		TimeSpan closeTimeout;
 		CommunicationState state;
+		int threadID;
+		int processID;
 		
 		public ServiceHostProxy()
 		{
@@ -62,6 +64,9 @@ namespace BrabeZa
 			OpenTimeout = item.OpenTimeout;
 			// Captured once here; it does not follow later state transitions of the host.
 			State = item.State;
+			// The thread and process that take the snapshot, beside the host.
+			threadID = Thread.CurrentThread.ManagedThreadId;
+			processID = Process.GetCurrentProcess().Id;
 			Credentials = new ServiceCredentialsProxy(item.Credentials);
 			Authorization = new ServiceAuthorizationBehaviorProxy(item.Authorization);
 			
@@ -159,21 +164,21 @@ namespace BrabeZa
 
 		}
 		/// <summary>
-		/// Computed on each read rather than captured in Init, so it reports the thread of whatever
-		/// code reads the property, not necessarily the host's thread.
+		/// Captured in Init, so it reports the thread that took the snapshot beside the host, not
+		/// the thread of whatever code reads the property.
 		/// </summary>
 		public int ThreadID {
 			get {
-				return Thread.CurrentThread.ManagedThreadId;
+				return threadID;
 			}
 		}
 
 		/// <summary>
-		/// Like ThreadID, evaluated at read time in the process that reads it.
+		/// Like ThreadID, captured in Init in the host's process.
 		/// </summary>
 		public int ProcessID {
 			get {
-				return Process.GetCurrentProcess().Id;
+				return processID;
 			}
 		}
 

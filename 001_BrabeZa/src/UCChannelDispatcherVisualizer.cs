@@ -124,10 +124,7 @@ namespace BrabeZa
 
         private void miCollapseAll_Click(object sender, EventArgs e)
         {
-            // Collapses only the selected node, leaving its descendants' expanded state as it was;
-            // does nothing when no node is selected.
-            if (this.treeViewSD.SelectedNode != null)
-                this.treeViewSD.SelectedNode.Collapse();
+            this.treeViewSD.CollapseAll();
         }
     }
 }

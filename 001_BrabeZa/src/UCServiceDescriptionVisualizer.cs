@@ -493,10 +493,7 @@ namespace BrabeZa
 
         private void miCollapseAll_Click(object sender, EventArgs e)
         {
-            // Only the selected node's branch collapses, not the whole tree. With nothing
-            // selected, this does nothing.
-            if (this.treeViewSD.SelectedNode != null)
-                this.treeViewSD.SelectedNode.Collapse();
+            this.treeViewSD.CollapseAll();
         }
     }
 }
