@@ -35,33 +35,33 @@ namespace BrabeZa
         /// <summary>
         /// Value types and strings are skipped, so only class-typed properties become child nodes.
         /// </summary>
-        public static void BuildObject(this TreeNode node, Object obj, PropertyDescriptor i)
+        public static void BuildObject(this TreeNode node, Object obj, PropertyDescriptor property)
         {          
-            Type type = i.PropertyType;          
+            Type type = property.PropertyType;          
             if ( type.IsClass && type != typeof(string))
             {
                 // Dictionaries are checked before IEnumerable because every IDictionary is
                 // IEnumerable as well.
                 if ( type.GetInterface("System.Collections.IDictionary")!=null)
                 {
-                    IDictionary dic = i.GetValue(obj) as IDictionary;
-                    node.Nodes.Add(i.Name).BuildDictionary(dic);
+                    IDictionary dic = property.GetValue(obj) as IDictionary;
+                    node.Nodes.Add(property.Name).BuildDictionary(dic);
                 }
                 else if (type.GetInterface("System.Collections.IEnumerable") != null)
                 {
-                    IEnumerable idb = i.GetValue(obj) as IEnumerable;
+                    IEnumerable enumerable = property.GetValue(obj) as IEnumerable;
                     // Empty or null sequences get no node at all.
-                    if( idb!=null && idb.GetEnumerator().MoveNext())
-                    node.Nodes.Add(i.Name).BuildCollection(idb);
+                    if( enumerable!=null && enumerable.GetEnumerator().MoveNext())
+                    node.Nodes.Add(property.Name).BuildCollection(enumerable);
                 }
                 else
                 {
                     // Recurses through BuildObject; a null property value adds no node, which also
                     // stops the recursion there, and so does a value already shown on the way up.
-                    object value = i.GetValue(obj);
+                    object value = property.GetValue(obj);
                     for (TreeNode up = node; up != null; up = up.Parent)
                         if (up.Tag == value) return;
-                    node.BuildObject(value, i.Name);
+                    node.BuildObject(value, property.Name);
                 }
             }
         }
@@ -74,9 +74,9 @@ namespace BrabeZa
         public static void BuildProperty(this TreeNode node, Object obj)
         {
             if (node == null || obj == null) return;
-            foreach (PropertyDescriptor i in TypeDescriptor.GetProperties(obj))
+            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(obj))
             {
-                node.BuildObject(obj, i);              
+                node.BuildObject(obj, property);              
             }
         }
 
@@ -88,17 +88,17 @@ namespace BrabeZa
         {
             if (node == null || coll == null) return;
             int max = 0;
-            foreach (Object i in coll)
+            foreach (Object item in coll)
             {
                 Type t;
-                if (i is Type)
+                if (item is Type)
                 {
-                    t = i as Type;
+                    t = item as Type;
                 }
                 else
-                    t = i == null ? null : i.GetType();
-                var node1 = node.Nodes.Add(t == null ? "Null" : t.Name);
-                node1.Tag = i;
+                    t = item == null ? null : item.GetType();
+                var child = node.Nodes.Add(t == null ? "Null" : t.Name);
+                child.Tag = item;
                 max++;
                 // The loop stops at the fourteenth item; for example 20 items add 14 nodes, and
                 // then all of them are removed.
@@ -112,10 +112,10 @@ namespace BrabeZa
         {
             if (node == null || dic == null) return;
             // Each key is shown by its text, whatever its type.
-            foreach (object i in dic.Keys)
+            foreach (object key in dic.Keys)
             {
-                var node1 = node.Nodes.Add(i.ToString());
-                node1.Tag = dic[i];
+                var child = node.Nodes.Add(key.ToString());
+                child.Tag = dic[key];
             }
         }
     }

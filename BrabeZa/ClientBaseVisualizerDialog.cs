@@ -36,10 +36,10 @@ namespace BrabeZa
 
         }
 
-        public FormClientBaseVisualizer(string srgMsg)
+        public FormClientBaseVisualizer(string errorMessage)
             : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
         }
         /// <summary>
         /// Clean up any resources being used.
@@ -102,9 +102,9 @@ namespace BrabeZa
             {
                 // Any failure in fetching, deserializing or building the form becomes a message
                 // with the stack trace. The string constructor shows it, then an empty form opens.
-                string srgMsg = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message, ex.StackTrace);
+                string errorMessage = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message, ex.StackTrace);
 
-                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(srgMsg))
+                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(errorMessage))
                     vform.ShowDialog();
             }
 

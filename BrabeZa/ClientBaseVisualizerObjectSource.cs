@@ -15,8 +15,8 @@ namespace BrabeZa
             if (cb == null)
                 return;
 
-            ClientBaseProxy<T> chdp = new ClientBaseProxy<T>(cb);
-            Serialize(outgoingData, chdp);
+            ClientBaseProxy<T> proxy = new ClientBaseProxy<T>(cb);
+            Serialize(outgoingData, proxy);
         }
     }
 

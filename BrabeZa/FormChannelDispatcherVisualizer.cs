@@ -64,9 +64,9 @@ namespace BrabeZa
         /// The message box is modal and appears during construction, before the form itself is
         /// shown.
         /// </summary>
-        public FormChannelDispatcherVisualizer(string srgMsg) : this()
+        public FormChannelDispatcherVisualizer(string errorMessage) : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
         }
 
     }

@@ -36,11 +36,11 @@ namespace BrabeZa
         /// <summary>
         /// Ctor for the form
         /// </summary>
-        /// <param name="srgMsg"></param>
-        public FormMessageVisualizer(String srgMsg)
+        /// <param name="errorMessage"></param>
+        public FormMessageVisualizer(String errorMessage)
             : this()
         {
-            ucmv = new UCMessageVisualizer(srgMsg);
+            ucmv = new UCMessageVisualizer(errorMessage);
             // Fill makes the control follow the form's client area when the window is resized.
             ucmv.Dock = DockStyle.Fill;
             this.Controls.Add(ucmv);
@@ -50,7 +50,7 @@ namespace BrabeZa
         /// <summary>
         /// ctor for the form
         /// </summary>
-        /// <param name="mp">the MessaqeProxy object</param>
+        /// <param name="mp">the MessageProxy object</param>
         public FormMessageVisualizer(MessageProxy mp)
             : this()
         {

@@ -42,10 +42,10 @@ namespace BrabeZa
         /// Error path: the modal message box shows first, then the empty form once the caller opens
         /// it.
         /// </summary>
-        public FormProxyVisualizer(string srgMsg)
+        public FormProxyVisualizer(string errorMessage)
             : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
 
 
         }

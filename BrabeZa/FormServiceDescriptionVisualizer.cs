@@ -37,10 +37,10 @@ namespace BrabeZa
         /// <summary>
         /// The message box is modal and appears before the form itself is shown.
         /// </summary>
-        public FormServiceDescriptionVisualizer(string srgMsg)
+        public FormServiceDescriptionVisualizer(string errorMessage)
             : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
 
         }
         /// <summary>

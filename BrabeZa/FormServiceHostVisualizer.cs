@@ -21,10 +21,10 @@ namespace BrabeZa
             SetDataVisualizer((ServiceHostProxy)VisualizerObjectSource.Deserialize(objectProvider.GetData()));
         }
 
-        public FormServiceHostVisualizer(string srgMsg)
+        public FormServiceHostVisualizer(string errorMessage)
             : this()
         {
-            SetError(srgMsg);
+            SetError(errorMessage);
         }
 
         public override void SetDataVisualizer(ServiceHostProxy item)

@@ -20,10 +20,10 @@ namespace BrabeZa
             SetDataVisualizer(item);
         }
 
-        public FormServiceSecurityContextVisualizer(string srgMsg)
+        public FormServiceSecurityContextVisualizer(string errorMessage)
             : this()
         {
-            SetError(srgMsg);
+            SetError(errorMessage);
         }
 
         public override void SetDataVisualizer(ServiceSecurityContextProxy item)

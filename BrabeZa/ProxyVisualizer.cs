@@ -15,8 +15,8 @@ namespace BrabeZa
             }
             catch (Exception ex)
             {
-                string srgMsg = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message, ex.StackTrace);
-                FormProxyVisualizer vform = new FormProxyVisualizer(srgMsg);
+                string errorMessage = string.Format("Error:\n {0}\n StackTrace:\n {1}", ex.Message, ex.StackTrace);
+                FormProxyVisualizer vform = new FormProxyVisualizer(errorMessage);
                 vform.ShowDialog();
             }
         }

@@ -34,7 +34,7 @@ namespace BrabeZa
             this.propg = new System.Windows.Forms.PropertyGrid();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.contextMenu1 = new System.Windows.Forms.ContextMenu();
-            this.miExpendAll = new System.Windows.Forms.MenuItem();
+            this.miExpandAll = new System.Windows.Forms.MenuItem();
             this.miCollapseAll = new System.Windows.Forms.MenuItem();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -87,14 +87,14 @@ namespace BrabeZa
             // contextMenu1
             // 
             this.contextMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.miExpendAll,
+            this.miExpandAll,
             this.miCollapseAll});
             // 
-            // miExpendAll
+            // miExpandAll
             // 
-            this.miExpendAll.Index = 0;
-            this.miExpendAll.Text = "Expend All";
-            this.miExpendAll.Click += new System.EventHandler(this.miExpendAll_Click);
+            this.miExpandAll.Index = 0;
+            this.miExpandAll.Text = "Expend All";
+            this.miExpandAll.Click += new System.EventHandler(this.miExpandAll_Click);
             // 
             // miCollapseAll
             // 
@@ -123,7 +123,7 @@ namespace BrabeZa
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ContextMenu contextMenu1;
-        private System.Windows.Forms.MenuItem miExpendAll;
+        private System.Windows.Forms.MenuItem miExpandAll;
         private System.Windows.Forms.MenuItem miCollapseAll;
     }
 }

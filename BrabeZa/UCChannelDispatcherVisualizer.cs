@@ -33,10 +33,10 @@ namespace BrabeZa
             }
         }
 
-        public UCChannelDispatcherVisualizer(string srgMsg)
+        public UCChannelDispatcherVisualizer(string errorMessage)
             :this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
         }
 
         /// <summary>
@@ -72,14 +72,14 @@ namespace BrabeZa
             tn.Tag = c;
             foreach (EndpointDispatcherProxy ep in c.Endpoints)
             {
-                TreeNode tn1 = new TreeNode("Endpoint Dispatcher: " + ep.ContractName);
-                tn1.ImageIndex = 3;
-                tn1.SelectedImageIndex = 3;
-                tn1.Tag = ep;
-                tn.Nodes.Add(tn1);
+                TreeNode endpointNode = new TreeNode("Endpoint Dispatcher: " + ep.ContractName);
+                endpointNode.ImageIndex = 3;
+                endpointNode.SelectedImageIndex = 3;
+                endpointNode.Tag = ep;
+                tn.Nodes.Add(endpointNode);
 
                 // Every endpoint node gets exactly one child, its dispatch runtime.
-                tn1.Nodes.Add(this.BuildDispatchRuntime(ep.DispatchRuntime));
+                endpointNode.Nodes.Add(this.BuildDispatchRuntime(ep.DispatchRuntime));
             }
             return tn;
         }
@@ -92,13 +92,13 @@ namespace BrabeZa
             tn.Tag = d;
 
             // Grouping node only; it carries no Tag.
-            TreeNode tn1 = new TreeNode("Dispatch Operations");
-            tn1.ImageIndex = 11;
-            tn1.SelectedImageIndex = 11;
-            tn.Nodes.Add(tn1);
+            TreeNode operationsNode = new TreeNode("Dispatch Operations");
+            operationsNode.ImageIndex = 11;
+            operationsNode.SelectedImageIndex = 11;
+            tn.Nodes.Add(operationsNode);
 
             foreach (DispatchOperationProxy op in d.Operations)
-                tn1.Nodes.Add(this.BuildDispatchOperations(op));
+                operationsNode.Nodes.Add(this.BuildDispatchOperations(op));
 
             return tn;
         }
@@ -117,7 +117,7 @@ namespace BrabeZa
             this.treeViewSD.Nodes.Clear();
         }
 
-        private void miExpendAll_Click(object sender, EventArgs e)
+        private void miExpandAll_Click(object sender, EventArgs e)
         {
             this.treeViewSD.ExpandAll();
         }

@@ -20,10 +20,10 @@ namespace BrabeZa
             treeView.AfterSelect += new TreeViewEventHandler(treeView_AfterSelect);
         }
 
-        public UCMessageVisualizer(string srgMsg)
+        public UCMessageVisualizer(string errorMessage)
             : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
         }
 
         public UCMessageVisualizer(MessageProxy mp)

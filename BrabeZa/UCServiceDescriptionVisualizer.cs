@@ -12,7 +12,7 @@ namespace BrabeZa
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ContextMenu contextMenu1;
-        private System.Windows.Forms.MenuItem miExpendAll;
+        private System.Windows.Forms.MenuItem miExpandAll;
         private System.Windows.Forms.MenuItem miCollapseAll;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblTitle;
@@ -53,7 +53,7 @@ namespace BrabeZa
             this.propg = new System.Windows.Forms.PropertyGrid();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.contextMenu1 = new System.Windows.Forms.ContextMenu();
-            this.miExpendAll = new System.Windows.Forms.MenuItem();
+            this.miExpandAll = new System.Windows.Forms.MenuItem();
             this.miCollapseAll = new System.Windows.Forms.MenuItem();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.lblTitle = new System.Windows.Forms.Label();
@@ -112,14 +112,14 @@ namespace BrabeZa
             // contextMenu1
             // 
             this.contextMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.miExpendAll,
+            this.miExpandAll,
             this.miCollapseAll});
             // 
-            // miExpendAll
+            // miExpandAll
             // 
-            this.miExpendAll.Index = 0;
-            this.miExpendAll.Text = "Expend All";
-            this.miExpendAll.Click += new System.EventHandler(this.miExpendAll_Click);
+            this.miExpandAll.Index = 0;
+            this.miExpandAll.Text = "Expend All";
+            this.miExpandAll.Click += new System.EventHandler(this.miExpandAll_Click);
             // 
             // miCollapseAll
             // 
@@ -231,32 +231,32 @@ namespace BrabeZa
 
             foreach (ServiceEndpointProxy se in sdp.Endpoints)
             {
-                TreeNode touAdress = new TreeNode(se.ListenUri.ToString());
-                touAdress.ImageIndex = 4;
-                touAdress.SelectedImageIndex = 4;
+                TreeNode endpointNode = new TreeNode(se.ListenUri.ToString());
+                endpointNode.ImageIndex = 4;
+                endpointNode.SelectedImageIndex = 4;
 
-                touAdress.Tag = se;
+                endpointNode.Tag = se;
 
                 // Besides adding the Address child, this also attaches the endpoint node to the
                 // Endpoints node.
-                BuildAddress(node, se, touAdress);
+                BuildAddress(node, se, endpointNode);
 
                 TreeNode nodeBehaviors = BuildBehaviors(se.Behaviors);
-                if (nodeBehaviors != null) touAdress.Nodes.Add(nodeBehaviors);
+                if (nodeBehaviors != null) endpointNode.Nodes.Add(nodeBehaviors);
 
-                BuildBinding(touAdress, se);
+                BuildBinding(endpointNode, se);
 
-                touAdress.Nodes.Add(BuildContract(se.Contract));
+                endpointNode.Nodes.Add(BuildContract(se.Contract));
             }
 
             return node;
         }
 
-        private void BuildBinding(TreeNode lu, ServiceEndpointProxy se)
+        private void BuildBinding(TreeNode endpointNode, ServiceEndpointProxy se)
         {
             // An endpoint with no binding gets no Binding node at all.
             if (se.Binding == null) return;
-            TreeNode node = lu.Nodes.Add("Binding");
+            TreeNode node = endpointNode.Nodes.Add("Binding");
             node.ImageIndex = 11;
             node.SelectedImageIndex = 11;
             node.Tag = se.Binding;
@@ -306,9 +306,9 @@ namespace BrabeZa
                 node.Nodes.Add(be);
         }
 
-        private static void BuildAddress(TreeNode root, ServiceEndpointProxy se, TreeNode lu)
+        private static void BuildAddress(TreeNode root, ServiceEndpointProxy se, TreeNode endpointNode)
         {
-            TreeNode tn = lu.Nodes.Add("Address");
+            TreeNode tn = endpointNode.Nodes.Add("Address");
             tn.Tag = se.Address;
 
             foreach (AddressHeaderProxy adr in se.Address.Headers)
@@ -317,7 +317,7 @@ namespace BrabeZa
                 tn.Nodes.Add(adr.Name + ":" + adr.Value);
             }
 
-            root.Nodes.Add(lu);
+            root.Nodes.Add(endpointNode);
         }
 
         private TreeNode BuildContract(ContractDescriptionProxy cd)
@@ -366,7 +366,7 @@ namespace BrabeZa
                 ntree.SelectedImageIndex = 0;
                 ntree.Tag = op;
 
-                ntree.Nodes.Add( BuildMessagess(op.Messages));
+                ntree.Nodes.Add( BuildMessages(op.Messages));
 
                 ntree.Nodes.Add(BuildFaults(op.Faults));
 
@@ -392,7 +392,7 @@ namespace BrabeZa
             return msgs;
         }
 
-        private TreeNode BuildMessagess(System.Collections.ObjectModel.Collection<MessageDescriptionProxy> msgs)
+        private TreeNode BuildMessages(System.Collections.ObjectModel.Collection<MessageDescriptionProxy> msgs)
         {
             TreeNode node = new TreeNode("Messages");
             node.ImageIndex = 10;
@@ -430,10 +430,10 @@ namespace BrabeZa
             TreeNode node = new TreeNode("Message Properties");
             node.ImageIndex = 7;
             node.SelectedImageIndex = 7;
-            foreach (MessagePropertyDescriptionProxy p1 in p)
+            foreach (MessagePropertyDescriptionProxy property in p)
             {
-                TreeNode m = node.Nodes.Add(p1.Name);
-                m.Tag = p1;
+                TreeNode m = node.Nodes.Add(property.Name);
+                m.Tag = property;
             }
             return node;
         }
@@ -486,7 +486,7 @@ namespace BrabeZa
 
         }
 
-        private void miExpendAll_Click(object sender, EventArgs e)
+        private void miExpandAll_Click(object sender, EventArgs e)
         {
             this.treeViewSD.ExpandAll();
         }

@@ -27,10 +27,10 @@ namespace BrabeZa
         /// Shows the text in a blocking message box during construction, before the form itself
         /// appears.
         /// </summary>
-        public FormProxyVisualizer(string srgMsg)
+        public FormProxyVisualizer(string errorMessage)
             : this()
         {
-            MessageBox.Show(srgMsg);
+            MessageBox.Show(errorMessage);
         }
         protected override void Dispose(bool disposing)
         {

@@ -49,9 +49,9 @@ namespace BrabeZa
       InitializeComponent();
     }
 
-    public FormMessageVisualizer(string srgMsg):this()
+    public FormMessageVisualizer(string errorMessage):this()
     {
-      ucmv = new UCMessageVisualizer(srgMsg);
+      ucmv = new UCMessageVisualizer(errorMessage);
       ucmv.Dock = DockStyle.Fill;
       this.Controls.Add(ucmv);
     }

@@ -35,9 +35,9 @@ namespace BrabeZa
         /// Only reference types other than string get child nodes; value-type and string properties
         /// are skipped here.
         /// </summary>
-        public static void BuildObject(this TreeNode node, object obj, PropertyDescriptor i)
+        public static void BuildObject(this TreeNode node, object obj, PropertyDescriptor property)
         {
-            Type type = i.PropertyType;
+            Type type = property.PropertyType;
 
             if (type.IsClass && type != typeof(string))
             {
@@ -45,25 +45,25 @@ namespace BrabeZa
                 // implements IEnumerable.
                 if (type.GetInterface("System.Collections.IDictionary") != null)
                 {
-                    IDictionary dictionary = i.GetValue(obj) as IDictionary;
-                    BuildDictionary(node.Nodes.Add(i.Name), dictionary);
+                    IDictionary dictionary = property.GetValue(obj) as IDictionary;
+                    BuildDictionary(node.Nodes.Add(property.Name), dictionary);
                 }
                 else if (type.GetInterface("System.Collections.IEnumerable") != null)
                 {
-                    IEnumerable enumerable = i.GetValue(obj) as IEnumerable;
+                    IEnumerable enumerable = property.GetValue(obj) as IEnumerable;
                     // Empty collections get no node; the test enumerates once, so the sequence is
                     // enumerated twice when it has items.
                     if (enumerable != null && enumerable.GetEnumerator().MoveNext())
-                        BuildCollection(node.Nodes.Add(i.Name), enumerable);
+                        BuildCollection(node.Nodes.Add(property.Name), enumerable);
                 }
                 else
                 {
                     // Each nested object recurses through BuildProperty; a value already shown on
                     // the way up is skipped, so an object graph with a cycle ends there.
-                    object value = i.GetValue(obj);
+                    object value = property.GetValue(obj);
                     for (TreeNode up = node; up != null; up = up.Parent)
                         if (up.Tag == value) return;
-                    BuildObject(node, value, i.Name);
+                    BuildObject(node, value, property.Name);
                 }
             }
         }
@@ -77,9 +77,9 @@ namespace BrabeZa
 
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
 
-            foreach (PropertyDescriptor i in properties)
+            foreach (PropertyDescriptor property in properties)
             {
-                node.BuildObject(obj, i);
+                node.BuildObject(obj, property);
             }
         }
 

@@ -60,9 +60,9 @@ namespace BrabeZa
         bool requiresQuestionAnswer;
 
         /// <summary>
-        /// member variable for the 'requres unique email'
+        /// member variable for the 'requires unique email'
         /// </summary>
-        bool requresUniqueEmail;
+        bool requiresUniqueEmail;
 
         public MembershipProviderProxy()
         {
@@ -203,8 +203,8 @@ namespace BrabeZa
         {
             // The backing field keeps its own spelling. Renaming it changes the member name that
             // serialization of this [Serializable] type writes.
-            get { return requresUniqueEmail; }
-            set { requresUniqueEmail = value; }
+            get { return requiresUniqueEmail; }
+            set { requiresUniqueEmail = value; }
         }
 
         #endregion

@@ -52,10 +52,10 @@ namespace BrabeZa.MessageTreeBuilder
             if (ocp.Extensions.Count == 0)
                 return;
 
-            TreeNode extn = node.Nodes.Add("Extensions");
+            TreeNode extensionsNode = node.Nodes.Add("Extensions");
 
-            extn.ImageIndex = 11;
-            extn.SelectedImageIndex = 11;
+            extensionsNode.ImageIndex = 11;
+            extensionsNode.SelectedImageIndex = 11;
 
             foreach (object ext in ocp.Extensions)
             {
@@ -63,10 +63,10 @@ namespace BrabeZa.MessageTreeBuilder
                 // so strings are shown as they are.
                 string str = ext is string ? ext as string : ext.ToString();
 
-                TreeNode extechild = extn.Nodes.Add(str);
-                extechild.ImageIndex = 0;
-                extechild.SelectedImageIndex = 0;
-                extechild.Tag = ext;
+                TreeNode extensionNode = extensionsNode.Nodes.Add(str);
+                extensionNode.ImageIndex = 0;
+                extensionNode.SelectedImageIndex = 0;
+                extensionNode.Tag = ext;
             }
         }
 
@@ -163,8 +163,8 @@ namespace BrabeZa.MessageTreeBuilder
 
             foreach (AddressHeaderProxy ah in ep.Headers)
             {
-                TreeNode httNode = epaNode.Nodes.Add(ah.Name);
-                httNode.Tag = ah;
+                TreeNode addressHeaderNode = epaNode.Nodes.Add(ah.Name);
+                addressHeaderNode.Tag = ah;
             }
         }
 

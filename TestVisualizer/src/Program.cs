@@ -63,11 +63,11 @@ namespace TestVisualizer
             System.ServiceModel.Description.ServiceEndpoint sep = channelFactory.Endpoint;
             TestShowVisualizer(new ServiceEndpointProxy(sep), typeof(ProxyVisualizer));
         }
-        public static void TestShowVisualizer(object MyDataObject, Type TypeVisualizer)
+        public static void TestShowVisualizer(object objectToVisualize, Type visualizer)
         {
             // VisualizerDevelopmentHost shows the visualizer in this process without a debugger,
             // so the proxy and visualizer code can be stepped through directly.
-            VisualizerDevelopmentHost myHost = new VisualizerDevelopmentHost(MyDataObject, TypeVisualizer);
+            VisualizerDevelopmentHost myHost = new VisualizerDevelopmentHost(objectToVisualize, visualizer);
             myHost.ShowVisualizer();
         }
     }

@@ -20,8 +20,8 @@ namespace BrabeZa.MessageTreeBuilder
             BuildMessages(node, ocp);
             BuildExtensions(node, ocp);
 
-            var node2 = node.Nodes.Add("Channel");
-            node2.Tag = ocp.Channel;
+            var channel = node.Nodes.Add("Channel");
+            channel.Tag = ocp.Channel;
         }
         public static void BuildMessage(this TreeNode node, MessageProxy mp)
         {
@@ -44,18 +44,18 @@ namespace BrabeZa.MessageTreeBuilder
             if (ocp.Extensions.Count == 0)
                 return;
 
-            var n5 = node.Nodes.Add("Extensions");
-            n5.ImageIndex = 11;
-            n5.SelectedImageIndex = 11;
+            var extensionsNode = node.Nodes.Add("Extensions");
+            extensionsNode.ImageIndex = 11;
+            extensionsNode.SelectedImageIndex = 11;
 
             foreach (var o in ocp.Extensions)
             {
                 // Strings are used as node text directly; other objects use their ToString.
                 var s = o is string ? o as string : o.ToString();
-                var n6 = n5.Nodes.Add(s);
-                n6.ImageIndex = 0;
-                n6.SelectedImageIndex = 0;
-                n6.Tag = o;
+                var extensionNode = extensionsNode.Nodes.Add(s);
+                extensionNode.ImageIndex = 0;
+                extensionNode.SelectedImageIndex = 0;
+                extensionNode.Tag = o;
             }
 
         }
@@ -63,25 +63,25 @@ namespace BrabeZa.MessageTreeBuilder
         {
             // The Outgoing Message node is always added, even when it has no headers or
             // properties.
-            var n1 = node.Nodes.Add("Outgoing Message");
-            n1.ImageIndex = 6;
-            n1.SelectedImageIndex = 6;
+            var messageNode = node.Nodes.Add("Outgoing Message");
+            messageNode.ImageIndex = 6;
+            messageNode.SelectedImageIndex = 6;
             if (ocp.OutgoingMessageHeaders != null)
-                BuildHeaders(n1, ocp.OutgoingMessageHeaders);
+                BuildHeaders(messageNode, ocp.OutgoingMessageHeaders);
             if (ocp.OutgoingMessageProperties != null)
-                BuildProperties(n1, ocp.OutgoingMessageProperties);
+                BuildProperties(messageNode, ocp.OutgoingMessageProperties);
 
         }
         public static void BuildIncomingMessage(this TreeNode node, OperationContextProxy ocp)
         {
-            var n2 = node.Nodes.Add("Incoming Message");
-            n2.ImageIndex = 6;
-            n2.SelectedImageIndex = 6;
+            var messageNode = node.Nodes.Add("Incoming Message");
+            messageNode.ImageIndex = 6;
+            messageNode.SelectedImageIndex = 6;
 
             if (ocp.IncomingMessageHeaders != null)
-                BuildHeaders(n2, ocp.IncomingMessageHeaders);
+                BuildHeaders(messageNode, ocp.IncomingMessageHeaders);
             if (ocp.IncomingMessageProperties != null)
-                BuildProperties(n2, ocp.IncomingMessageProperties);
+                BuildProperties(messageNode, ocp.IncomingMessageProperties);
 
         }
 
@@ -92,45 +92,45 @@ namespace BrabeZa.MessageTreeBuilder
                 return;
             // Built detached and attached last, so all children are in place when it joins the
             // tree.
-            var n1 = new TreeNode("Headers");
-            n1.Tag = m;
-            n1.ImageIndex = 9;
-            n1.SelectedImageIndex = 9;
+            var headersNode = new TreeNode("Headers");
+            headersNode.Tag = m;
+            headersNode.ImageIndex = 9;
+            headersNode.SelectedImageIndex = 9;
 
             if (m.To != null)
             {
-                var n2 = n1.Nodes.Add("TO: " + m.To.ToString());
-                n2.Tag = m.To;
+                var child = headersNode.Nodes.Add("TO: " + m.To.ToString());
+                child.Tag = m.To;
             }
 
             if (!string.IsNullOrEmpty(m.Action))
             {
-                var n3 = n1.Nodes.Add("Action: " + m.Action);
-                n3.Tag = m.Action;
+                var child = headersNode.Nodes.Add("Action: " + m.Action);
+                child.Tag = m.Action;
             }
 
             // FaultTo, From and ReplyTo are dereferenced without null checks, so the proxy must
             // always supply them.
             if (!m.FaultTo.IsEmpty)
-                n1.BuildEndpointAddress(m.FaultTo, "FaultTo");
+                headersNode.BuildEndpointAddress(m.FaultTo, "FaultTo");
             if (!m.From.IsEmpty)
-                n1.BuildEndpointAddress(m.From, "From");
+                headersNode.BuildEndpointAddress(m.From, "From");
 
             if (!m.ReplyTo.IsEmpty)
-                n1.BuildEndpointAddress(m.ReplyTo, "ReplyTo");
+                headersNode.BuildEndpointAddress(m.ReplyTo, "ReplyTo");
 
             if (m.MessageHeaderInfos != null && m.MessageHeaderInfos.Count > 0)
             {
-                var n6 = n1.Nodes.Add("MessageHeaderInfos ");
-                n6.Tag = m.MessageHeaderInfos;
+                var messageHeaderInfosNode = headersNode.Nodes.Add("MessageHeaderInfos ");
+                messageHeaderInfosNode.Tag = m.MessageHeaderInfos;
                 foreach (var mhi in m.MessageHeaderInfos)
                 {
-                    var n7 = n6.Nodes.Add(mhi.Name);
-                    n7.Tag = mhi;
+                    var hiNode = messageHeaderInfosNode.Nodes.Add(mhi.Name);
+                    hiNode.Tag = mhi;
                 }
             }
 
-            node.Nodes.Add(n1);
+            node.Nodes.Add(headersNode);
 
 
         }
@@ -139,17 +139,17 @@ namespace BrabeZa.MessageTreeBuilder
         {
             if (ep == null)
                 return;
-            var n1 = new TreeNode(name);
-            n1.Tag = ep;
-            node.Nodes.Add(n1);
+            var epaNode = new TreeNode(name);
+            epaNode.Tag = ep;
+            node.Nodes.Add(epaNode);
             // The address node is added even when it has no headers.
             if (ep.Headers == null)
                 return;
             else
                 foreach (var m in ep.Headers)
                 {
-                    var n7 = n1.Nodes.Add(m.Name);
-                    n7.Tag = m;
+                    var addressHeaderNode = epaNode.Nodes.Add(m.Name);
+                    addressHeaderNode.Tag = m;
                 }
 
         }
@@ -158,16 +158,16 @@ namespace BrabeZa.MessageTreeBuilder
         {
             if (m == null || m.Values == null || m.Values.Count == 0)
                 return;
-            var n1 = node.Nodes.Add("Properties");
-            n1.Tag = m;
-            n1.ImageIndex = 7;
-            n1.SelectedImageIndex = 7;
+            var properties = node.Nodes.Add("Properties");
+            properties.Tag = m;
+            properties.ImageIndex = 7;
+            properties.SelectedImageIndex = 7;
 
-            foreach (var mhi in m.Values)
+            foreach (var s in m.Values)
             {
                 // Property values are added as plain text nodes with no Tag, so selecting one
                 // shows nothing in the grid.
-                n1.Nodes.Add(mhi);
+                properties.Nodes.Add(s);
             }
 
         }
