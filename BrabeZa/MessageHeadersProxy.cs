@@ -31,7 +31,6 @@ namespace BrabeZa {
             // or removals.
             Action = item.Action;
             Count = item.Count;
-            Count = item.Count;
             // FaultTo, From and ReplyTo are wrapped even when the source address is null, so the
             // proxy constructor receives null in that case.
             FaultTo = new EndpointAddressProxy(item.FaultTo);

@@ -21,15 +21,13 @@ namespace BrabeZa
 		ServiceSecurityContextProxy proxy;
 		protected override void Show(IDialogVisualizerService windowService, IVisualizerObjectProvider objectProvider)
 		{
-			object data;
 			FormServiceSecurityContextVisualizer form;
 			try
 			{
 				// The provider's stream is deserialized here in the debugger process; the cast
 				// yields null when the payload is not a ServiceSecurityContextProxy, and the form
 				// receives that null.
-				data = VisualizerObjectSource.Deserialize(objectProvider.GetData());
-				proxy = data as ServiceSecurityContextProxy;
+				proxy = VisualizerObjectSource.Deserialize(objectProvider.GetData()) as ServiceSecurityContextProxy;
 				form = new FormServiceSecurityContextVisualizer(proxy);
 				windowService.ShowDialog(form);
 			}

@@ -38,7 +38,7 @@ namespace BrabeZa
             this.BodyStyle = item.BodyStyle;
             this.IsBodyStyleSetExplicitly = item.IsBodyStyleSetExplicitly;
             this.IsRequestFormatSetExplicitly = item.IsRequestFormatSetExplicitly;
-            this.IsResponseFormatSetExplicitly = item.IsResponseFormatSetExplicitly; ;
+            this.IsResponseFormatSetExplicitly = item.IsResponseFormatSetExplicitly;
             this.RequestFormat = item.RequestFormat;
             this.ResponseFormat = item.ResponseFormat;
             this.UriTemplate = item.UriTemplate;

@@ -43,7 +43,7 @@ namespace BrabeZa
             // chosen format from a default one.
             this.IsBodyStyleSetExplicitly = item.IsBodyStyleSetExplicitly;
             this.IsRequestFormatSetExplicitly = item.IsRequestFormatSetExplicitly;
-            this.IsResponseFormatSetExplicitly = item.IsResponseFormatSetExplicitly;;
+            this.IsResponseFormatSetExplicitly = item.IsResponseFormatSetExplicitly;
             this.RequestFormat = item.RequestFormat;
             this.ResponseFormat = item.ResponseFormat;
             this.UriTemplate = item.UriTemplate;

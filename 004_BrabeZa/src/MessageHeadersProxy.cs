@@ -82,7 +82,6 @@ namespace BrabeZa
         {
             Action = item.Action;
             Count = item.Count;
-            Count = item.Count;
             FaultTo = new EndpointAddressProxy(item.FaultTo);
             From = new EndpointAddressProxy(item.From);
             ReplyTo = new EndpointAddressProxy(item.ReplyTo);

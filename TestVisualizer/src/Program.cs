@@ -35,40 +35,34 @@ namespace TestVisualizer
             Message msg = Message.CreateMessage(MessageVersion.Soap12WSAddressingAugust2004, "URN:Test", new Point(12, 13));
             msg.Properties.Add("TestProperty", new Point(1, 2));
             msg.Properties.Add("HelloProperty", "Hello...");
-            MessageHeader header = new MessageHeader<string>("TestHeader", false, "PRIDEREX", false).GetUntypedHeader("PRIDEREX", "BrabeZa");
-            msg.Headers.Add(header);
+            msg.Headers.Add(new MessageHeader<string>("TestHeader", false, "PRIDEREX", false).GetUntypedHeader("PRIDEREX", "BrabeZa"));
             // This header is marked mustUnderstand and relay, unlike the first one, so both flag
             // states appear in the view.
-            MessageHeader<string> mh = new MessageHeader<string>("TestHeader2", true, "PRIDEREX2", true);
-            msg.Headers.Add(mh.GetUntypedHeader("PRIDEREX2", "BrabeZa2"));
+            msg.Headers.Add(new MessageHeader<string>("TestHeader2", true, "PRIDEREX2", true).GetUntypedHeader("PRIDEREX2", "BrabeZa2"));
             Console.WriteLine(msg);
             TestShowVisualizer(new MessageProxy(msg), typeof(MessageVisualizer));
         }
         static void TestServiceHost(ServiceHost host)
         {
-            ServiceHost host1 = host;
             TestShowVisualizer(new ServiceHostProxy(host), typeof(ServiceHostVisualizer));
         }
         static void TestServiceDescription(ServiceHost host)
         {
-            System.ServiceModel.Description.ServiceDescription sDesc = host.Description;
-            TestShowVisualizer(new ServiceDescriptionProxy(sDesc), typeof(ServiceDescriptionVisualizer));
+            TestShowVisualizer(new ServiceDescriptionProxy(host.Description), typeof(ServiceDescriptionVisualizer));
         }
         static void TestServiceEndpoint()
         {
             // "ClientEP" must name a client endpoint in the configuration file, or the
             // ChannelFactory constructor throws.
             ChannelFactory<IEcho> channelFactory = new ChannelFactory<IEcho>("ClientEP");
-            IEcho proxy = channelFactory.CreateChannel();
-            System.ServiceModel.Description.ServiceEndpoint sep = channelFactory.Endpoint;
-            TestShowVisualizer(new ServiceEndpointProxy(sep), typeof(ProxyVisualizer));
+            channelFactory.CreateChannel();
+            TestShowVisualizer(new ServiceEndpointProxy(channelFactory.Endpoint), typeof(ProxyVisualizer));
         }
         public static void TestShowVisualizer(object objectToVisualize, Type visualizer)
         {
             // VisualizerDevelopmentHost shows the visualizer in this process without a debugger,
             // so the proxy and visualizer code can be stepped through directly.
-            VisualizerDevelopmentHost myHost = new VisualizerDevelopmentHost(objectToVisualize, visualizer);
-            myHost.ShowVisualizer();
+            new VisualizerDevelopmentHost(objectToVisualize, visualizer).ShowVisualizer();
         }
     }
     [ServiceContract]
@@ -91,39 +85,33 @@ namespace TestVisualizer
     {
         public string Send(string msg)
         {
-            OperationContext oc = OperationContext.Current;
             // Runs on the service thread inside the call, so OperationContext.Current is set here;
             // the reply is held until the visualizer window closes.
-            Program.TestShowVisualizer(new OperationContextProxy(oc), typeof(OperationContextVisualizer));
+            Program.TestShowVisualizer(new OperationContextProxy(OperationContext.Current), typeof(OperationContextVisualizer));
             return msg;
         }
 
 
         public string Send2(string msg)
         {
-            OperationContext oc = OperationContext.Current;
-            Program.TestShowVisualizer(new OperationContextProxy(oc), typeof(OperationContextVisualizer));
+            Program.TestShowVisualizer(new OperationContextProxy(OperationContext.Current), typeof(OperationContextVisualizer));
             return msg;
         }
 
         public User EchoUser(User u)
         {
-            OperationContext oc = OperationContext.Current;
             // ServiceSecurityContext.Current can be null when the binding carries no security, so
             // the proxy may receive null.
-            ServiceSecurityContext securityContext = ServiceSecurityContext.Current;
-            TestServiceSecurityContext(securityContext);
+            TestServiceSecurityContext(ServiceSecurityContext.Current);
             return u;
         }
         static void TestServiceSecurityContext(ServiceSecurityContext ssc)
         {
-            ServiceSecurityContextProxy proxyObj = new ServiceSecurityContextProxy(ssc);
-            Program.TestShowVisualizer(proxyObj, typeof(ServiceSecurityContextVisualizer));
+            Program.TestShowVisualizer(new ServiceSecurityContextProxy(ssc), typeof(ServiceSecurityContextVisualizer));
         }
         static void TestOperationContext(OperationContext oc)
         {
-            OperationContextProxy proxyObj = new OperationContextProxy(oc);
-            Program.TestShowVisualizer(proxyObj, typeof(OperationContextVisualizer));
+            Program.TestShowVisualizer(new OperationContextProxy(oc), typeof(OperationContextVisualizer));
         }
     }
 }
