@@ -12,8 +12,8 @@ namespace BrabeZa
             // appears with a null Tag.
             var runtimenode = root.Nodes.Add("Client Runtime");
             runtimenode.Tag = crp;
-            runtimenode.ImageIndex = 1;
-            runtimenode.SelectedImageIndex = 1;
+            runtimenode.ImageIndex = (int)ImageList.ServiceDesc;
+            runtimenode.SelectedImageIndex = (int)ImageList.ServiceDesc;
             if (crp == null)
                 return;
             else
@@ -29,8 +29,8 @@ namespace BrabeZa
                 return;
 
             var opsnode = root.Nodes.Add("Client Operations");
-            opsnode.ImageIndex = 11;
-            opsnode.SelectedImageIndex = 11;
+            opsnode.ImageIndex = (int)ImageList.CloseFolder;
+            opsnode.SelectedImageIndex = (int)ImageList.CloseFolder;
             foreach (var o in ops)
             {
                 // Each operation node's Tag holds the operation proxy for the property grid.

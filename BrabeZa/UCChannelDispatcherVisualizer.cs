@@ -57,8 +57,8 @@ namespace BrabeZa
 
             TreeNode tnItems = this.treeViewSD.Nodes.Add("Channel Dispatchers ");
             tnItems.Tag = cdcp;
-            tnItems.ImageIndex = 11;
-            tnItems.SelectedImageIndex = 11;
+            tnItems.ImageIndex = (int)ImageList.CloseFolder;
+            tnItems.SelectedImageIndex = (int)ImageList.CloseFolder;
             foreach (ChannelDispatcherProxy chd in cdcp.ChannelDispatchers)
                 tnItems.Nodes.Add(this.BuildChannelDispatcher(chd));
             
@@ -67,14 +67,14 @@ namespace BrabeZa
         private TreeNode BuildChannelDispatcher(ChannelDispatcherProxy c)
         {
             TreeNode tn = new TreeNode("Channel Dispatcher");
-            tn.ImageIndex = 8;
-            tn.SelectedImageIndex = 8;
+            tn.ImageIndex = (int)ImageList.ChannelDispatcher;
+            tn.SelectedImageIndex = (int)ImageList.ChannelDispatcher;
             tn.Tag = c;
             foreach (EndpointDispatcherProxy ep in c.Endpoints)
             {
                 TreeNode endpointNode = new TreeNode("Endpoint Dispatcher: " + ep.ContractName);
-                endpointNode.ImageIndex = 3;
-                endpointNode.SelectedImageIndex = 3;
+                endpointNode.ImageIndex = (int)ImageList.Contract;
+                endpointNode.SelectedImageIndex = (int)ImageList.Contract;
                 endpointNode.Tag = ep;
                 tn.Nodes.Add(endpointNode);
 
@@ -87,14 +87,14 @@ namespace BrabeZa
         private TreeNode BuildDispatchRuntime(DispatchRuntimeProxy d)
         {
             TreeNode tn = new TreeNode("Dispatch Runtime");
-            tn.ImageIndex = 13;
-            tn.SelectedImageIndex = 13;
+            tn.ImageIndex = (int)ImageList.DispatchRuntime;
+            tn.SelectedImageIndex = (int)ImageList.DispatchRuntime;
             tn.Tag = d;
 
             // Grouping node only; it carries no Tag.
             TreeNode operationsNode = new TreeNode("Dispatch Operations");
-            operationsNode.ImageIndex = 11;
-            operationsNode.SelectedImageIndex = 11;
+            operationsNode.ImageIndex = (int)ImageList.CloseFolder;
+            operationsNode.SelectedImageIndex = (int)ImageList.CloseFolder;
             tn.Nodes.Add(operationsNode);
 
             foreach (DispatchOperationProxy op in d.Operations)
@@ -106,8 +106,8 @@ namespace BrabeZa
         private TreeNode BuildDispatchOperations(DispatchOperationProxy op)
         {
             TreeNode tn = new TreeNode(op.Name);
-            tn.ImageIndex = 0;
-            tn.SelectedImageIndex = 0;
+            tn.ImageIndex = (int)ImageList.Operation;
+            tn.SelectedImageIndex = (int)ImageList.Operation;
             tn.Tag = op;
             return tn;
         }

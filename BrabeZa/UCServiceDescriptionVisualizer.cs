@@ -194,8 +194,8 @@ namespace BrabeZa
 
             TreeNode root = treeViewSD.Nodes.Add("Service Description "); 
             root.Tag = sdp;
-            root.ImageIndex = 1;
-            root.SelectedImageIndex = 1;
+            root.ImageIndex = (int)ImageList.ServiceDesc;
+            root.SelectedImageIndex = (int)ImageList.ServiceDesc;
 
             // BuildBehaviors returns null when there are no behaviors, so the Behaviors node only
             // appears when it has children.
@@ -213,8 +213,8 @@ namespace BrabeZa
         {
             TreeNode root = treeViewSD.Nodes.Add("Client - Service Endpoint ");
             root.Tag = sdp;
-            root.ImageIndex = 1;
-            root.SelectedImageIndex = 1;
+            root.ImageIndex = (int)ImageList.ServiceDesc;
+            root.SelectedImageIndex = (int)ImageList.ServiceDesc;
 
             root.Nodes.Add(BuildEndpoint(sdp));
         }
@@ -226,14 +226,14 @@ namespace BrabeZa
         private TreeNode BuildEndpoint(ServiceDescriptionProxy sdp)
         {
             TreeNode node = new TreeNode("Endpoints");
-            node.ImageIndex = 11;
-            node.SelectedImageIndex = 11;
+            node.ImageIndex = (int)ImageList.CloseFolder;
+            node.SelectedImageIndex = (int)ImageList.CloseFolder;
 
             foreach (ServiceEndpointProxy se in sdp.Endpoints)
             {
                 TreeNode endpointNode = new TreeNode(se.ListenUri.ToString());
-                endpointNode.ImageIndex = 4;
-                endpointNode.SelectedImageIndex = 4;
+                endpointNode.ImageIndex = (int)ImageList.Endpoint;
+                endpointNode.SelectedImageIndex = (int)ImageList.Endpoint;
 
                 endpointNode.Tag = se;
 
@@ -257,8 +257,8 @@ namespace BrabeZa
             // An endpoint with no binding gets no Binding node at all.
             if (se.Binding == null) return;
             TreeNode node = endpointNode.Nodes.Add("Binding");
-            node.ImageIndex = 11;
-            node.SelectedImageIndex = 11;
+            node.ImageIndex = (int)ImageList.CloseFolder;
+            node.SelectedImageIndex = (int)ImageList.CloseFolder;
             node.Tag = se.Binding;
 
             BuildBindingElements(se, node);
@@ -273,8 +273,8 @@ namespace BrabeZa
         private static void BuildBindingSecurity(BindingProxy binding, TreeNode node)
         {
             TreeNode nodeSecurity = node.Nodes.Add("Security");
-            nodeSecurity.ImageIndex = 11;
-            nodeSecurity.SelectedImageIndex = 11;
+            nodeSecurity.ImageIndex = (int)ImageList.CloseFolder;
+            nodeSecurity.SelectedImageIndex = (int)ImageList.CloseFolder;
             if (binding is NetTcpBindingProxy)
             {
                 nodeSecurity.Tag = ((NetTcpBindingProxy)binding).Security;
@@ -297,8 +297,8 @@ namespace BrabeZa
             // The node is added before the null checks, so an empty BindingElements node still
             // shows when there is no binding or element list.
             TreeNode node = b.Nodes.Add("BindingElements");
-            node.ImageIndex = 11;
-            node.SelectedImageIndex = 11;
+            node.ImageIndex = (int)ImageList.CloseFolder;
+            node.SelectedImageIndex = (int)ImageList.CloseFolder;
 
             if (se == null || se.Binding == null || se.Binding.BindingElements == null) return;
 
@@ -323,8 +323,8 @@ namespace BrabeZa
         private TreeNode BuildContract(ContractDescriptionProxy cd)
         {
             TreeNode node = new TreeNode("Contract: " + cd.Name);
-            node.ImageIndex = 3;
-            node.SelectedImageIndex = 3;
+            node.ImageIndex = (int)ImageList.Contract;
+            node.SelectedImageIndex = (int)ImageList.Contract;
             node.Tag = cd;
 
             TreeNode nodeBehaviors = BuildBehaviors(cd.Behaviors);
@@ -342,8 +342,8 @@ namespace BrabeZa
         private TreeNode BuildBehaviors(IEnumerable<object> b)
         {
             TreeNode node = new TreeNode("Behaviors");
-            node.ImageIndex = 11;
-            node.SelectedImageIndex = 11;
+            node.ImageIndex = (int)ImageList.CloseFolder;
+            node.SelectedImageIndex = (int)ImageList.CloseFolder;
 
             foreach (object o in b)
             {
@@ -357,13 +357,13 @@ namespace BrabeZa
         private TreeNode BuildOperations(System.Collections.ObjectModel.Collection<OperationDescriptionProxy> od)
         {
             TreeNode node = new TreeNode("Operations");
-            node.ImageIndex = 11;
-            node.SelectedImageIndex = 11;
+            node.ImageIndex = (int)ImageList.CloseFolder;
+            node.SelectedImageIndex = (int)ImageList.CloseFolder;
             foreach( OperationDescriptionProxy op in od )
             {
                 TreeNode ntree = node.Nodes.Add(op.Name);
-                ntree.ImageIndex = 0;
-                ntree.SelectedImageIndex = 0;
+                ntree.ImageIndex = (int)ImageList.Operation;
+                ntree.SelectedImageIndex = (int)ImageList.Operation;
                 ntree.Tag = op;
 
                 ntree.Nodes.Add( BuildMessages(op.Messages));
@@ -379,14 +379,14 @@ namespace BrabeZa
         private TreeNode BuildFaults(System.Collections.ObjectModel.Collection<FaultDescriptionProxy> f)
         {
             TreeNode msgs = new TreeNode("Faults");
-            msgs.ImageIndex = 10;
-            msgs.SelectedImageIndex = 10;
+            msgs.ImageIndex = (int)ImageList.Messages;
+            msgs.SelectedImageIndex = (int)ImageList.Messages;
 
             foreach (FaultDescriptionProxy fs in f)
             {
                 TreeNode m = msgs.Nodes.Add(fs.Action);
-                m.ImageIndex = 6;
-                m.SelectedImageIndex = 6;
+                m.ImageIndex = (int)ImageList.Message;
+                m.SelectedImageIndex = (int)ImageList.Message;
                 m.Tag = fs;
             }
             return msgs;
@@ -395,14 +395,14 @@ namespace BrabeZa
         private TreeNode BuildMessages(System.Collections.ObjectModel.Collection<MessageDescriptionProxy> msgs)
         {
             TreeNode node = new TreeNode("Messages");
-            node.ImageIndex = 10;
-            node.SelectedImageIndex = 10;
+            node.ImageIndex = (int)ImageList.Messages;
+            node.SelectedImageIndex = (int)ImageList.Messages;
 
             foreach (MessageDescriptionProxy mdp in msgs)
             {
                 TreeNode m = node.Nodes.Add(mdp.Action);
-                m.ImageIndex = 6;
-                m.SelectedImageIndex = 6;
+                m.ImageIndex = (int)ImageList.Message;
+                m.SelectedImageIndex = (int)ImageList.Message;
                 m.Tag = mdp;
 
                 m.Nodes.Add(BuildMessageHeaders(mdp.Headers));
@@ -415,8 +415,8 @@ namespace BrabeZa
         private TreeNode BuildMessageHeaders(System.Collections.ObjectModel.Collection<MessageHeaderDescriptionProxy> h)
         {
             TreeNode node = new TreeNode("Message Headers");
-            node.ImageIndex = 9;
-            node.SelectedImageIndex = 9;
+            node.ImageIndex = (int)ImageList.Headers;
+            node.SelectedImageIndex = (int)ImageList.Headers;
             foreach (MessageHeaderDescriptionProxy p in h)
             {
                 TreeNode m = node.Nodes.Add(p.Actor);
@@ -428,8 +428,8 @@ namespace BrabeZa
         private TreeNode BuildMessageProperties(System.Collections.ObjectModel.Collection<MessagePropertyDescriptionProxy> p)
         {
             TreeNode node = new TreeNode("Message Properties");
-            node.ImageIndex = 7;
-            node.SelectedImageIndex = 7;
+            node.ImageIndex = (int)ImageList.Properties;
+            node.SelectedImageIndex = (int)ImageList.Properties;
             foreach (MessagePropertyDescriptionProxy property in p)
             {
                 TreeNode m = node.Nodes.Add(property.Name);
@@ -441,8 +441,8 @@ namespace BrabeZa
         private TreeNode BuildMessageBody(MessageBodyDescriptionProxy b)
         {
             TreeNode node = new TreeNode("Message Body");
-            node.ImageIndex = 5;
-            node.SelectedImageIndex = 5;
+            node.ImageIndex = (int)ImageList.Body;
+            node.SelectedImageIndex = (int)ImageList.Body;
             node.Tag = b;
 
             foreach (MessagePartDescriptionProxy p in b.Parts)

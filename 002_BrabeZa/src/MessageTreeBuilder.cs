@@ -22,8 +22,8 @@ namespace BrabeZa
 			public static void BuildOperationContext(this System.Windows.Forms.TreeNode node, OperationContextProxy ocp)
 			{
 				node.Tag = ocp;
-				node.ImageIndex = 1;
-				node.SelectedImageIndex = 1;
+				node.ImageIndex = (int)ImageList.ServiceDesc;
+				node.SelectedImageIndex = (int)ImageList.ServiceDesc;
 				// Messages
 				node.BuildMessages(ocp);
 				// Extensions
@@ -38,8 +38,8 @@ namespace BrabeZa
 			public static void BuildMessage(this System.Windows.Forms.TreeNode node, MessageProxy mp)
 			{
 				node.Tag = mp;
-				node.ImageIndex = 6;
-				node.SelectedImageIndex = 6;
+				node.ImageIndex = (int)ImageList.Message;
+				node.SelectedImageIndex = (int)ImageList.Message;
 				// add headers
 				node.BuildHeaders(mp.Headers);
 				// add properties
@@ -63,13 +63,13 @@ namespace BrabeZa
 				if (ocp.Extensions.Count == 0)
 					return;
 				TreeNode nExtensions = node.Nodes.Add("Extensions");
-				nExtensions.ImageIndex = 11;
-				nExtensions.SelectedImageIndex = 11;
+				nExtensions.ImageIndex = (int)ImageList.CloseFolder;
+				nExtensions.SelectedImageIndex = (int)ImageList.CloseFolder;
 				foreach(string sExtension in ocp.Extensions)
 				{
 					TreeNode nExtension = nExtensions.Nodes.Add(sExtension);
-					nExtension.ImageIndex = 0;
-					nExtension.SelectedImageIndex = 0;
+					nExtension.ImageIndex = (int)ImageList.Operation;
+					nExtension.SelectedImageIndex = (int)ImageList.Operation;
 					nExtension.Tag = sExtension;
 				}
 				return;
@@ -80,8 +80,8 @@ namespace BrabeZa
 			public static void BuildOutgoingMessage(this System.Windows.Forms.TreeNode node, OperationContextProxy ocp)
 			{
 				TreeNode nOutbound = node.Nodes.Add("Outgoing Message");
-				nOutbound.ImageIndex = 6;
-				nOutbound.SelectedImageIndex = 6;
+				nOutbound.ImageIndex = (int)ImageList.Message;
+				nOutbound.SelectedImageIndex = (int)ImageList.Message;
 				if (ocp.OutgoingMessageHeaders != null)
 					nOutbound.BuildHeaders(ocp.OutgoingMessageHeaders);
 				if (ocp.OutgoingMessageProperties != null)
@@ -91,8 +91,8 @@ namespace BrabeZa
 			public static void BuildIncomingMessage(this System.Windows.Forms.TreeNode node, OperationContextProxy ocp)
 			{
 				TreeNode nInbound = node.Nodes.Add("Incoming Message");
-				nInbound.ImageIndex = 6;
-				nInbound.SelectedImageIndex = 6;
+				nInbound.ImageIndex = (int)ImageList.Message;
+				nInbound.SelectedImageIndex = (int)ImageList.Message;
 				if (ocp.IncomingMessageHeaders != null)
 					nInbound.BuildHeaders(ocp.IncomingMessageHeaders);
 				if (ocp.IncomingMessageProperties != null)
@@ -107,8 +107,8 @@ namespace BrabeZa
 				// children are in place.
 				TreeNode nHeaders = new TreeNode("Headers");
 				nHeaders.Tag = m;
-				nHeaders.ImageIndex = 9;
-				nHeaders.SelectedImageIndex = 9;
+				nHeaders.ImageIndex = (int)ImageList.Headers;
+				nHeaders.SelectedImageIndex = (int)ImageList.Headers;
 				if (m.To != null)
 				{
 					TreeNode nTo = nHeaders.Nodes.Add("TO: " + m.To.ToString());
@@ -166,8 +166,8 @@ namespace BrabeZa
 					return;
 				TreeNode nProperties = node.Nodes.Add("Properties");
 				nProperties.Tag = m;
-				nProperties.ImageIndex = 7;
-				nProperties.SelectedImageIndex = 7;
+				nProperties.ImageIndex = (int)ImageList.Properties;
+				nProperties.SelectedImageIndex = (int)ImageList.Properties;
 				foreach(string prop in m.Values)
 				{
 					nProperties.Nodes.Add(prop);

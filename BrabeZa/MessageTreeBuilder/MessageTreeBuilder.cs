@@ -16,8 +16,8 @@ namespace BrabeZa.MessageTreeBuilder
         {
            
             node.Tag = ocp;
-            node.ImageIndex = 1;
-            node.SelectedImageIndex = 1;
+            node.ImageIndex = (int)ImageList.ServiceDesc;
+            node.SelectedImageIndex = (int)ImageList.ServiceDesc;
             node.BuildMessages(ocp);
             node.BuildExtensions(ocp);
             
@@ -30,8 +30,8 @@ namespace BrabeZa.MessageTreeBuilder
         public static void BuildMessage(this TreeNode node, MessageProxy mp)
         {
             node.Tag = mp;
-            node.ImageIndex = 6;
-            node.SelectedImageIndex = 6;
+            node.ImageIndex = (int)ImageList.Message;
+            node.SelectedImageIndex = (int)ImageList.Message;
             node.BuildHeaders(mp.Headers);
             node.BuildProperties(mp.Properties);
         }
@@ -54,8 +54,8 @@ namespace BrabeZa.MessageTreeBuilder
 
             TreeNode extensionsNode = node.Nodes.Add("Extensions");
 
-            extensionsNode.ImageIndex = 11;
-            extensionsNode.SelectedImageIndex = 11;
+            extensionsNode.ImageIndex = (int)ImageList.CloseFolder;
+            extensionsNode.SelectedImageIndex = (int)ImageList.CloseFolder;
 
             foreach (object ext in ocp.Extensions)
             {
@@ -64,8 +64,8 @@ namespace BrabeZa.MessageTreeBuilder
                 string str = ext is string ? ext as string : ext.ToString();
 
                 TreeNode extensionNode = extensionsNode.Nodes.Add(str);
-                extensionNode.ImageIndex = 0;
-                extensionNode.SelectedImageIndex = 0;
+                extensionNode.ImageIndex = (int)ImageList.Operation;
+                extensionNode.SelectedImageIndex = (int)ImageList.Operation;
                 extensionNode.Tag = ext;
             }
         }
@@ -75,8 +75,8 @@ namespace BrabeZa.MessageTreeBuilder
             // The node is always added, even when headers and properties are both null, so the
             // tree shape stays the same for every context.
             TreeNode messageNode = node.Nodes.Add("Outgoing Message");
-            messageNode.ImageIndex = 6;
-            messageNode.SelectedImageIndex = 6;
+            messageNode.ImageIndex = (int)ImageList.Message;
+            messageNode.SelectedImageIndex = (int)ImageList.Message;
 
             if (ocp.OutgoingMessageHeaders != null)
                 messageNode.BuildHeaders(ocp.OutgoingMessageHeaders);
@@ -88,8 +88,8 @@ namespace BrabeZa.MessageTreeBuilder
         public static void BuildIncomingMessage(this TreeNode node, OperationContextProxy ocp)
         {
             TreeNode messageNode = node.Nodes.Add("Incoming Message");
-            messageNode.ImageIndex = 6;
-            messageNode.SelectedImageIndex = 6;
+            messageNode.ImageIndex = (int)ImageList.Message;
+            messageNode.SelectedImageIndex = (int)ImageList.Message;
 
             if (ocp.IncomingMessageHeaders != null)
                 messageNode.BuildHeaders(ocp.IncomingMessageHeaders);
@@ -109,8 +109,8 @@ namespace BrabeZa.MessageTreeBuilder
             // filled.
             TreeNode headersNode = new TreeNode("Headers");
             headersNode.Tag = m;
-            headersNode.ImageIndex = 9;
-            headersNode.SelectedImageIndex = 9;
+            headersNode.ImageIndex = (int)ImageList.Headers;
+            headersNode.SelectedImageIndex = (int)ImageList.Headers;
 
             if (m.To != null)
             {
@@ -177,8 +177,8 @@ namespace BrabeZa.MessageTreeBuilder
             TreeNode properties = node.Nodes.Add("Properties");
 
             properties.Tag = m;
-            properties.ImageIndex = 7;
-            properties.SelectedImageIndex = 7;
+            properties.ImageIndex = (int)ImageList.Properties;
+            properties.SelectedImageIndex = (int)ImageList.Properties;
 
             // Values are display strings, so property nodes carry no Tag.
             foreach (string s in m.Values)

@@ -12,8 +12,8 @@ namespace BrabeZa.MessageTreeBuilder
         public static void BuildOperationContext(this TreeNode node, OperationContextProxy ocp)
         {
             node.Tag = ocp;
-            node.ImageIndex = 1;
-            node.SelectedImageIndex = 1;
+            node.ImageIndex = (int)ImageList.ServiceDesc;
+            node.SelectedImageIndex = (int)ImageList.ServiceDesc;
 
             // Incoming, then outgoing, then extensions, then channel: this fixes the order the
             // child nodes appear in.
@@ -26,8 +26,8 @@ namespace BrabeZa.MessageTreeBuilder
         public static void BuildMessage(this TreeNode node, MessageProxy mp)
         {
             node.Tag = mp;
-            node.ImageIndex = 6;
-            node.SelectedImageIndex = 6;
+            node.ImageIndex = (int)ImageList.Message;
+            node.SelectedImageIndex = (int)ImageList.Message;
 
             BuildHeaders(node, mp.Headers);
             BuildProperties(node, mp.Properties);
@@ -45,16 +45,16 @@ namespace BrabeZa.MessageTreeBuilder
                 return;
 
             var extensionsNode = node.Nodes.Add("Extensions");
-            extensionsNode.ImageIndex = 11;
-            extensionsNode.SelectedImageIndex = 11;
+            extensionsNode.ImageIndex = (int)ImageList.CloseFolder;
+            extensionsNode.SelectedImageIndex = (int)ImageList.CloseFolder;
 
             foreach (var o in ocp.Extensions)
             {
                 // Strings are used as node text directly; other objects use their ToString.
                 var s = o is string ? o as string : o.ToString();
                 var extensionNode = extensionsNode.Nodes.Add(s);
-                extensionNode.ImageIndex = 0;
-                extensionNode.SelectedImageIndex = 0;
+                extensionNode.ImageIndex = (int)ImageList.Operation;
+                extensionNode.SelectedImageIndex = (int)ImageList.Operation;
                 extensionNode.Tag = o;
             }
 
@@ -64,8 +64,8 @@ namespace BrabeZa.MessageTreeBuilder
             // The Outgoing Message node is always added, even when it has no headers or
             // properties.
             var messageNode = node.Nodes.Add("Outgoing Message");
-            messageNode.ImageIndex = 6;
-            messageNode.SelectedImageIndex = 6;
+            messageNode.ImageIndex = (int)ImageList.Message;
+            messageNode.SelectedImageIndex = (int)ImageList.Message;
             if (ocp.OutgoingMessageHeaders != null)
                 BuildHeaders(messageNode, ocp.OutgoingMessageHeaders);
             if (ocp.OutgoingMessageProperties != null)
@@ -75,8 +75,8 @@ namespace BrabeZa.MessageTreeBuilder
         public static void BuildIncomingMessage(this TreeNode node, OperationContextProxy ocp)
         {
             var messageNode = node.Nodes.Add("Incoming Message");
-            messageNode.ImageIndex = 6;
-            messageNode.SelectedImageIndex = 6;
+            messageNode.ImageIndex = (int)ImageList.Message;
+            messageNode.SelectedImageIndex = (int)ImageList.Message;
 
             if (ocp.IncomingMessageHeaders != null)
                 BuildHeaders(messageNode, ocp.IncomingMessageHeaders);
@@ -94,8 +94,8 @@ namespace BrabeZa.MessageTreeBuilder
             // tree.
             var headersNode = new TreeNode("Headers");
             headersNode.Tag = m;
-            headersNode.ImageIndex = 9;
-            headersNode.SelectedImageIndex = 9;
+            headersNode.ImageIndex = (int)ImageList.Headers;
+            headersNode.SelectedImageIndex = (int)ImageList.Headers;
 
             if (m.To != null)
             {
@@ -160,8 +160,8 @@ namespace BrabeZa.MessageTreeBuilder
                 return;
             var properties = node.Nodes.Add("Properties");
             properties.Tag = m;
-            properties.ImageIndex = 7;
-            properties.SelectedImageIndex = 7;
+            properties.ImageIndex = (int)ImageList.Properties;
+            properties.SelectedImageIndex = (int)ImageList.Properties;
 
             foreach (var s in m.Values)
             {
