@@ -93,8 +93,8 @@ namespace BrabeZa
             {
                 // The as cast gives null when the payload is not a ClientBaseProxy<T> with this
                 // same T. The form constructor accepts that.
-                ClientBaseProxy<T> ep = VisualizerObjectSource.Deserialize(objectProvider.GetData()) as ClientBaseProxy<T>;
-                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(ep))
+                ClientBaseProxy<T> cb = VisualizerObjectSource.Deserialize(objectProvider.GetData()) as ClientBaseProxy<T>;
+                using (FormClientBaseVisualizer<T> vform = new FormClientBaseVisualizer<T>(cb))
                     vform.ShowDialog();
 
             }
